@@ -1,0 +1,63 @@
+using UnityEngine;
+
+/// <summary>
+/// Combo counter for the obstacle-hit type; registers itself on Start and shows a shaking running
+/// total.
+/// </summary>
+public class DoubleKillCarKill : DoubleKillGo
+{
+    private UILabel _labelKillNPCNormalNum = null;
+    private int _num = 0;
+    private iTween _shakeTween = null;
+    private float _time = 0.1f;
+
+
+    void Start()
+    {
+        base.Start();
+        this._labelKillNPCNormalNum = transform.FindChild("KillNum").GetComponent<UILabel>();
+    }
+
+    public override void AddKillNum(int _Num)
+    {
+        base.AddKillNum(_Num);
+
+        // Removes any iTween still on this object before starting a new shake on the label.
+        _shakeTween = gameObject.GetComponent<iTween>();
+        if (_shakeTween != null)
+        {
+            Destroy(_shakeTween);
+        }
+        iTween.ShakePosition(_labelKillNPCNormalNum.gameObject, iTween.Hash("amount", new Vector3(0.1f, 0.1f, 0), "time", _time, "ignoretimescale", true));
+
+        // The total keeps growing across shows until ResetNum runs after the reset delay.
+        _num = _num + _Num;
+
+        this._labelKillNPCNormalNum.text = _num.ToString();
+    }
+    
+    /// <summary>
+    /// Visible for 3 seconds after the last add; the count clears 10 seconds after it.
+    /// </summary>
+    protected override float GetContinueTime()
+    {
+        return 3;
+    }
+    
+    protected override  float GetResetTime()
+    {
+        return 10;
+    }
+
+    protected override eDoubleKillType SetDoubleKillType()
+    {
+        this.Type = eDoubleKillType.eHitObstacle;
+
+        return this.Type;
+    }
+
+    protected override void ResetNum()
+    {
+        this._num = 0;
+    }
+}

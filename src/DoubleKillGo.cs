@@ -1,0 +1,97 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Base for combo popups. Start registers the subclass type with DoubleKillSingleton and hides the
+/// object until the first add.
+/// </summary>
+public class DoubleKillGo : MonoBehaviour
+{
+    [HideInInspector]
+    public eDoubleKillType Type;
+
+    protected void Start()
+    {
+        // Each type may register only once, since the registry uses Dictionary.Add.
+        DoubleKillSingleton.Instance.RegisterDoubleKill(SetDoubleKillType(), this);
+
+        gameObject.SetActive(false);
+    }
+
+    public virtual void AddKillNum(int _Num)
+    { 
+        // Adds are ignored while either mode controller exists and is not in the Gaming state.
+        if (GameManager.Instance.CarModeCtrl != null)
+        {
+            if (GameManager.Instance.CarModeCtrl.GmStatusController.GetCurrentState() != eGameStatus.Gaming)
+            {
+                return;
+            }
+        }
+
+        if (GameManager.Instance.GunModeCtrl != null)
+        {
+            if (GameManager.Instance.GunModeCtrl.GmStatusController.GetCurrentState() != eGameStatus.Gaming)
+            {
+                return;
+            }
+        }
+        
+        
+        // Activating first is required; StartCoroutine fails on an inactive object.
+        if (!this.gameObject.activeSelf)
+        {
+            gameObject.SetActive(true);
+        }
+
+        if (gameObject != null)
+        {
+            // Passing a new enumerator to StopCoroutine does not match the running one, so an
+            // earlier reset timer can still fire.
+            StopCoroutine(KillGoReset());
+        }
+        if (gameObject != null)
+        {
+            StartCoroutine(KillGoReset());
+        }
+    }
+    
+    public void HideInChangeView()
+    {
+        gameObject.SetActive(false);
+    }
+    
+    protected virtual float GetContinueTime()
+    {
+        return 0;
+    }
+    
+    protected virtual float GetResetTime()
+    {
+        return 0;
+    }
+    
+    protected virtual eDoubleKillType SetDoubleKillType()
+    {
+        this.Type = eDoubleKillType.None;
+
+        return this.Type;
+    }
+
+    protected virtual void ResetNum()
+    {
+    }
+
+    /// <summary>
+    /// Hides after the continue time, then clears the count after the remaining time (10 - 3 = 7
+    /// seconds more with the subclass values). Deactivating the object stops this coroutine, so
+    /// ResetNum may then never run.
+    /// </summary>
+    IEnumerator KillGoReset()
+    {
+        yield return new WaitForSeconds(GetContinueTime());
+        gameObject.SetActive(false);
+        yield return new WaitForSeconds(GetResetTime() - GetContinueTime());
+        ResetNum();
+    }
+}
