@@ -18,6 +18,7 @@ public static class Host
         EngineHost.SceneBuilder = Scenes.Build;
         Application.LoadLevel(firstScene);
         EngineHost.Tick();
+        EngineHost.Tick();
     }
 
     /// <summary>A new run of the program forgets every singleton the game holds (static fields of their own type).</summary>
