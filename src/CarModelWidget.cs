@@ -257,7 +257,7 @@ public class CarModelWidget : MonoBehaviour {
                 _prop2 = prop;
                 ShowAndHideCollider(false, _prop2IconCDCoolSprite);
             }
-            if (prop.ePropName == ePropName.eReplayTiem)
+            if (prop.ePropName == ePropName.eMissile)
             {
                 _prop3Btn.gameObject.SetActive(true);
                 _prop3 = prop;
@@ -823,7 +823,7 @@ public class CarModelWidget : MonoBehaviour {
     public void UpdatePropNumOnUI()
     {
         // All three props are read without a null check. HeroEntity.Instance.MyPropList must
-        // contain the speed, machine-gun and replay-time props before Init is called.
+        // contain the speed, machine-gun and missile props before Init is called.
         _prop1NumLabel.text = _prop1.Count.ToString();
         _prop2NumLabel.text = _prop2.Count.ToString();
         _prop3NumLabel.text = _prop3.Count.ToString();

@@ -184,6 +184,8 @@ public class GameManager
 		TheLevelHitGoodsNum = 0;
 		TheLevelHitObstacleNum = 0;
 		GameTimer = 0;
+		IsEnterMiddle = IsEnterHight = false;
+		_isEnterMiddleEd = _isEnterHightEd = false;
 		Time.timeScale = 1;
 		SelectedMatchLevel = _MatchLevel;
 		SelectedMatchLevelType = _MatchLevelType;
@@ -356,7 +358,7 @@ public class GameManager
 		MaxHp = CurrentCarConfig.RedValue;
 		CurrentHp = MaxHp;
 		_propHp = 0;
-		_propHp = 0;
+		_currentPropHp = 0;
 	}
 
 	/// <summary>

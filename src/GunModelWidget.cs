@@ -201,6 +201,34 @@ public class GunModelWidget : MonoBehaviour
     }
 
     /// <summary>
+    /// 镜头大小控制方法
+    /// </summary>
+    private void CameraControllOnClickMethod(GameObject _Go)
+    {
+        if (PauseGamePanel.Instance != null)
+        {
+            return;
+        }
+        NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
+        SetUpGameSingleton.Instance.IsNearView = !SetUpGameSingleton.Instance.IsNearView;
+
+        string visionNearOrFarString = string.Empty;
+
+        if (SetUpGameSingleton.Instance.IsNearView)
+        {
+            visionNearOrFarString = "末日UI-游戏-03视界近";
+        }
+        else
+        {
+            visionNearOrFarString = "末日UI-游戏-03视界远";
+        }
+
+        _cameraControllerBtn.GetComponent<UISprite>().spriteName = visionNearOrFarString;
+
+        CameraController.Instance.ChangeViewNearOrFar();
+    }
+
+    /// <summary>
     /// Turns a button off for two seconds to stop rapid repeat clicks. It is started by name, so
     /// StopCoroutine("Method") would cancel every running copy.
     /// </summary>

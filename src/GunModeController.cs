@@ -1,0 +1,209 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// 枪模式控制器: created with new by GameManager (Awake, Start, Update, Destroy). Runs the gun part
+/// of a level: its state machine, the gun, the gun HUD, the survive timer and the goal of the part.
+/// </summary>
+public class GunModeController
+{
+	public GameStatusController GmStatusController;
+	public GunCurrentData GunCurrentData;
+
+	private GunController _gunController;
+	private GameStatusItem _statusBeforePause;
+	private float _timeScaleBeforePause = 1;
+
+	public void Awake()
+	{
+		GmStatusController = new GameStatusController();
+		GmStatusController.OnEnter_GmStatusPaused += OnEnterPaused;
+		GmStatusController.OnLeave_GmStatusPaused += OnLeavePaused;
+		GmStatusController.SetOK();
+		// The first part of a level plays the level's early mode, a second part its late mode.
+		MatchLevel _match = GameManager.Instance.SelectedMatch;
+		bool _isFirstPart = _match.PlayType == eMatchLevelPlayType.EarlyGun || _match.PlayType == eMatchLevelPlayType.OnlyGun;
+		GunCurrentData = new GunCurrentData(_isFirstPart ? _match.EarlyPlayMode : _match.LatePlayMode);
+	}
+
+	/// <summary>
+	/// The gun is held by the game camera; the HUD reads it from its first Start on.
+	/// </summary>
+	public void Start()
+	{
+		GameObject _gun = new GameObject("Gun");
+		_gun.transform.parent = GameManager.Instance.GameCamera.transform;
+		_gunController = _gun.AddComponent<GunController>();
+		CameraController.Instance.GunInit();
+
+		GameUIController.Instance.ShowGunModelUI();
+		SetStatus(eGameStatus.Gaming);
+		GameUIController.Instance.GunUI.ShowUITweenMethod();
+		GameUIController.Instance.GunUI.UpdateUI();
+		GameManager.Instance.RealStartGame();
+	}
+
+	/// <summary>
+	/// Counts the survive time while Gaming and checks the goal of a normal level: in an EarlyGun
+	/// level the car part follows 4 s later, otherwise the level is passed.
+	/// </summary>
+	public void Update()
+	{
+		if (GmStatusController.GetCurrentState() != eGameStatus.Gaming)
+			return;
+		GunCurrentData.SurviveTimer += Time.deltaTime;
+		if (GameManager.Instance.SelectedMatchLevelType != eMatchLevelType.Normal)
+			return;
+		MatchLevel _match = GameManager.Instance.SelectedMatch;
+		bool _isDone = false;
+		switch (GunCurrentData.PlayMode)
+		{
+			case eMatchPlayMode.Kill:
+				_isDone = GunController.Instance.KillNPCNum >= _match.KillNPCCount;
+				break;
+			case eMatchPlayMode.Rescue:
+				_isDone = GunController.Instance.RescueTheNPCNumber >= _match.RescueNPCCount;
+				break;
+			case eMatchPlayMode.Live:
+				_isDone = GunCurrentData.SurviveTimer >= _match.SurviveTime;
+				break;
+		}
+		if (!_isDone)
+			return;
+		SetStatus(eGameStatus.Over);
+		if (_match.PlayType == eMatchLevelPlayType.EarlyGun)
+			GameManager.Instance.GMRes.RealWaitTimeToChangeMode(GameManager.Instance.ChangeModeCtrl);
+		else
+			GameManager.Instance.PassGame();
+	}
+
+	public void Destroy()
+	{
+		GameUIController.Instance.HideGunModelUI();
+		DoubleKillSingleton.Instance.HideDoubleKillInChangeView();
+		if (_gunController != null)
+			Object.Destroy(_gunController.gameObject);
+	}
+
+	#region 血量UI
+	public void ShowAddHpPropUI()
+	{
+		GameUIController.Instance.GunUI.ShowPropHp();
+	}
+
+	public void HideAddHpPropUI()
+	{
+		GameUIController.Instance.GunUI.HidePropHp();
+	}
+
+	public void UpdateAddHpPropUI(int _Current, int _Max)
+	{
+		GameUIController.Instance.GunUI.UpdatePropHp(_Current, _Max);
+	}
+
+	public void UpdateHeroHPUI(int _Current, int _Max)
+	{
+		GameUIController.Instance.GunUI.UpdateHeroHp(_Current, _Max);
+	}
+	#endregion
+
+	/// <summary>
+	/// A repeat while already dead is ignored, so one death opens one revive offer.
+	/// </summary>
+	public void HeroDie(ePlayerDeadReasonType _Reason)
+	{
+		if (GmStatusController.GetCurrentState() == eGameStatus.HeroDie)
+			return;
+		SetStatus(eGameStatus.HeroDie);
+		GunController.Instance.enabled = false;
+		GameManager.Instance.StatementGameDataMethod(false, _Reason);
+	}
+
+	public void UseReliveProp()
+	{
+		SetStatus(eGameStatus.Gaming);
+		GameUIController.Instance.ShowUI();
+	}
+
+	/// <summary>
+	/// 周围的僵尸全部消灭 (revive): every NPC carries an NPCTopHpInfo.
+	/// </summary>
+	public void KillAllNPC()
+	{
+		foreach (NPCTopHpInfo _npc in Object.FindObjectsOfType<NPCTopHpInfo>())
+			Object.Destroy(_npc.gameObject);
+	}
+
+	/// <summary>
+	/// true freezes the part once the level is over (no timers, no damage).
+	/// </summary>
+	public void SetGameIsPause(bool _IsPause)
+	{
+		SetStatus(_IsPause ? eGameStatus.Over : eGameStatus.Gaming);
+	}
+
+	public void PauseGame()
+	{
+		if (GmStatusController.GetCurrentState() == eGameStatus.Paused)
+			return;
+		_statusBeforePause = GmStatusController.CurrentStatus;
+		SetStatus(eGameStatus.Paused);
+		GameUIController.Instance.GunUI.HideUITweenMethod();
+	}
+
+	public void ContinueGame()
+	{
+		if (GmStatusController.GetCurrentState() != eGameStatus.Paused)
+			return;
+		GmStatusController.ChangeGameStatus(_statusBeforePause);
+		GameUIController.Instance.GunUI.ShowUITweenMethod();
+	}
+
+	public void UsePropMethodByPlayer(PropEntity _Prop)
+	{
+		_Prop.Count--;
+		_Prop.UseProp();
+		GameUIController.Instance.UpdatePropNum();
+	}
+
+	#region 换枪
+	public void PreOnClickMethod(UIButton _ChangeGunBtn)
+	{
+		ChangeGun(-1);
+	}
+
+	public void NextOnClickMethod(UIButton _ChangeGunBtn)
+	{
+		ChangeGun(1);
+	}
+
+	// Steps through the owned guns in catalogue order, round the end.
+	private void ChangeGun(int _Step)
+	{
+		List<GunEntity> _guns = HeroEntity.Instance.MyGunList.FindAll(g => g.IsPlayerGeted);
+		int _index = _guns.IndexOf(HeroEntity.Instance.CurrentGun);
+		GunEntity _gun = _guns[(_index + _Step + _guns.Count) % _guns.Count];
+		if (_gun == HeroEntity.Instance.CurrentGun)
+			return;
+		GunController.Instance.ChangeGun(_gun);
+		GameUIController.Instance.GunUI.UpdateUI();
+	}
+	#endregion
+
+	private void SetStatus(eGameStatus _Status)
+	{
+		GmStatusController.ChangeGameStatus(System.Array.Find(GmStatusController.GmStatusItem, s => s.StatusType == _Status));
+	}
+
+	// A pause stops game time; leaving it restores the scale it had (a prop may have slowed it).
+	private void OnEnterPaused(object _Sender, GameStatusItem _From)
+	{
+		_timeScaleBeforePause = Time.timeScale;
+		Time.timeScale = 0;
+	}
+
+	private void OnLeavePaused(object _Sender, GameStatusItem _To)
+	{
+		Time.timeScale = _timeScaleBeforePause;
+	}
+}
