@@ -253,7 +253,7 @@ public class GameManager
 			_MatchLevel = GameSingleton.Instance.dicNormalMatchChapter[_Index];
 		}
 		else
-			_MatchLevel = GameSingleton.Instance.dicNormalMatchChapter[_Index];
+			_MatchLevel = _eMatchLevelType == eMatchLevelType.CarEndLess ? GameSingleton.Instance.dicCarEndLessMatchChapter[_Index] : GameSingleton.Instance.dicGunEndLessMatchChaper[_Index];
 		SelectedMatch = _MatchLevel;
 		Application.LoadLevel("BeforeInGameView");
 	}
@@ -403,10 +403,8 @@ public class GameManager
 				{
 					_currentHp = 0;
 					UpdateHeroHPUI();
-					HeroDead(ePlayerDeadReasonType.eHpLowZero);
 				}
 			}
-			// This can call HeroDead a second time after the branch above already did.
 			if(CurrentHp <= 0)
 			{
 				HeroDead(ePlayerDeadReasonType.eHpLowZero);
@@ -601,9 +599,12 @@ public class GameManager
 
 			if(_IsPassGame)
 			{
-				// Needs a next level entry. Passing the last level makes this null.
+				// Passing the last level has no next level to open.
+				if(_NextHeroMatchInfo != null)
+				{
 				_NextHeroMatchInfo.IsOpenLock = true;
 				_NextHeroMatchInfo.OpenLevelTimer = "2030/" + System.DateTime.Now.Month.ToString() + "/" + System.DateTime.Now.Day.ToString();
+				}
 				_heroMatchInfo.IsFirstMatchOK = true;
 				// Medal thresholds are strict "greater than" comparisons, and only the highest
 				// tier reached is awarded. Each medal's count rises only the first time it is

@@ -134,6 +134,7 @@ public class GameNotePanel : MonoBehaviour
         UIEventListener.Get(_goAgainBtn).onClick = Again;
         UIEventListener.Get(_goBackMenuBtn).onClick = BackToMenu;
         UIEventListener.Get(_goCloseBtn).onClick = BackToMenu;
+        UIEventListener.Get(transform.FindChild("GiftsNeedBtn").gameObject).onClick = GiftsNeed;
 
     }
 

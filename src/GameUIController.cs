@@ -172,7 +172,8 @@ public class GameUIController : MonoBehaviour
     /// </summary>
     public void HideReliveLife()
     {
-
+        if (ReliveLifePanel.Instance != null)
+            Destroy(ReliveLifePanel.Instance.gameObject);
     }
 
     /// <summary>
