@@ -10,6 +10,7 @@ public static class Scenes
         switch (name)
         {
             case "GameLogo": GameLogo(); break;
+            case "BeforeInGameView": new GameObject("BeforeInGameController").AddComponent<BeforeInGameController>(); break;
         }
     }
 

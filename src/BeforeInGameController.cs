@@ -1,0 +1,161 @@
+using UnityEngine;
+
+/// <summary>
+/// 菜单场景控制器: the root of scene BeforeInGameView. Builds the menu UI root (as GameUIController does
+/// in a level), the top bar and the home page, and opens, swaps and closes the menu views.
+/// </summary>
+public partial class BeforeInGameController : MonoBehaviour
+{
+    public static BeforeInGameController Instance;
+
+    private GameObject _uiRootGo;
+
+    //菜单背景音乐
+    public MenuAudioCtr AudioCtr;
+
+    private void Awake()
+    {
+        Instance = this;
+        Init();
+    }
+
+    private void Start()
+    {
+        // Fills ScenesDic with the unlocked levels' scenes (PropSelectWidget reads it).
+        GameSingleton.Instance.UpdateLockScenesInfo();
+        AudioCtr.PlayBgMusicClip();
+
+        CreatView("UI/BeforeInGame/TopWidget");
+        ShowBWidget("UI/BeforeInGame/HomePageWidget", true);
+    }
+
+    private void Init()
+    {
+        int _layer = LayerMask.NameToLayer("NGUI");
+
+        _uiRootGo = NGUITools.CreateUI(false, _layer).gameObject;
+        UIRoot _uiRoot = _uiRootGo.GetComponent<UIRoot>();
+        _uiRoot.scalingStyle = UIRoot.Scaling.FixedSizeOnMobiles;
+        _uiRoot.manualHeight = 540;
+        UIPanel _panel = _uiRootGo.GetComponent<UIPanel>();
+        _panel.renderQueue = global::UIPanel.RenderQueue.StartAt;
+        _panel.startingRenderQueue = 2900;
+        Camera _nUiCam = _uiRootGo.GetComponentInChildren<Camera>();
+        _nUiCam.depth = 5;
+        _nUiCam.clearFlags = CameraClearFlags.Depth;
+        _uiRootGo.transform.position = new Vector3(1000, 1000, 1000);
+
+        AudioCtr = gameObject.AddComponent<MenuAudioCtr>();
+    }
+
+    /// <summary>
+    /// Adds the view under the UI root, anchored to fill it; null (and an error) when there is no such view.
+    /// </summary>
+    private GameObject CreatView(string viewPath)
+    {
+        GameObject _ui = Resources.Load(viewPath) as GameObject;
+        if (_ui == null)
+        {
+            Debug.LogError("No view at " + viewPath);
+            return null;
+        }
+        UIWidget _widget = NGUITools.AddChild(_uiRootGo, _ui).GetComponent<UIWidget>();
+        _widget.SetAnchor(_uiRootGo, 0, 0, 0, 0);
+        return _widget.gameObject;
+    }
+
+    /// <summary>
+    /// Opens a menu widget; the top bar shows or hides with it.
+    /// </summary>
+    public GameObject ShowBWidget(string BWidgetPath, bool IsShowTopWidget)
+    {
+        GameObject _bWidget = CreatView(BWidgetPath);
+        if (_bWidget != null)
+        {
+            ShowTopWidget(IsShowTopWidget);
+        }
+        return _bWidget;
+    }
+
+    /// <summary>
+    /// Opens the shop on the given tab; the shop reads both before its Start.
+    /// </summary>
+    public void ShowBWidget(string BWidgetPath, ShopTypeAboutUI ShopType, eDiammonOrGoldLimit LimitReson, bool IsShowTopWidget)
+    {
+        GameObject _shop = ShowBWidget(BWidgetPath, IsShowTopWidget);
+        if (_shop != null)
+        {
+            SetShopArgs(_shop, ShopType, LimitReson);
+        }
+    }
+
+    /// <summary>
+    /// A popup over the menus (like GameUIController.ShowB); a recharge prompt gets the limit as its LimitReson.
+    /// </summary>
+    public GameObject ShowBPanel(string BPanelPath, eDiammonOrGoldLimit LimitReson)
+    {
+        GameObject _gameObject = Resources.Load(BPanelPath) as GameObject;
+        if (_gameObject == null)
+        {
+            Debug.LogError("No view at " + BPanelPath);
+            return null;
+        }
+        UIPanel _bPanel = NGUITools.AddChild(_uiRootGo, _gameObject).GetComponent<UIPanel>();
+        _bPanel.transform.localPosition = Vector3.zero;
+        _bPanel.transform.localScale = new Vector3(1f, 1f, 1f);
+        _bPanel.transform.localRotation = Quaternion.identity;
+        _bPanel.depth++;
+        SetRechargeLimit(_bPanel.gameObject, LimitReson);
+        return _bPanel.gameObject;
+    }
+
+    /// <summary>
+    /// Closes a widget (destroys it, so its OnDestroy runs and its Instance reads null); the top bar comes back.
+    /// </summary>
+    public void HideB(UIWidget BWidget)
+    {
+        Destroy(BWidget.gameObject);
+        ShowTopWidget(true);
+    }
+
+    /// <summary>
+    /// Goes from widget A to widget B: B is created, then A destroyed.
+    /// </summary>
+    public void FromAWidgetToBWidget(UIWidget AWidget, string BWidgetPath, bool IsShowTopWidget)
+    {
+        if (ShowBWidget(BWidgetPath, IsShowTopWidget) != null)
+        {
+            Destroy(AWidget.gameObject);
+        }
+    }
+
+    private void ShowTopWidget(bool IsShow)
+    {
+        if (TopWidget.Instance == null) return;
+        if (IsShow)
+        {
+            TopWidget.Instance.TweenPlayForward();
+            // A frame later: TopWidget finds its labels in its Start.
+            StartCoroutine(UpdateTopWidgetInfo());
+        }
+        else
+        {
+            TopWidget.Instance.TweenPlayReverse();
+        }
+    }
+
+    private System.Collections.IEnumerator UpdateTopWidgetInfo()
+    {
+        yield return null;
+        if (TopWidget.Instance != null)
+        {
+            TopWidget.Instance.UpdateInfo();
+        }
+    }
+
+    //商店参数: written in BeforeInGameController.Shop.cs, which joins the build with ShopWidget
+    partial void SetShopArgs(GameObject Shop, ShopTypeAboutUI ShopType, eDiammonOrGoldLimit LimitReson);
+
+    //充值提示参数: written in BeforeInGameController.Shop.cs, which joins the build with IsInRechargePanel
+    partial void SetRechargeLimit(GameObject Panel, eDiammonOrGoldLimit LimitReson);
+}
