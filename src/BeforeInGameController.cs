@@ -26,7 +26,31 @@ public partial class BeforeInGameController : MonoBehaviour
         AudioCtr.PlayBgMusicClip();
 
         CreatView("UI/BeforeInGame/TopWidget");
-        ShowBWidget("UI/BeforeInGame/HomePageWidget", true);
+        ShowStartWidget();
+    }
+
+    /// <summary>
+    /// Back from a level: the screen GameManager's IsShow* flags ask for (they are cleared here), the
+    /// gift tab over the car park; the home page when none is set or its view is missing.
+    /// </summary>
+    private void ShowStartWidget()
+    {
+        GameManager _gm = GameManager.Instance;
+        string _path = "UI/BeforeInGame/HomePageWidget";
+        if (_gm.IsShowPropSelectWidget)
+            _path = "UI/BeforeInGame/PropSelectWidget";
+        else if (_gm.IsShowMapSelectWidget)
+            _path = "UI/BeforeInGame/MapSelectWidget";
+        else if (_gm.IsShowCarParkWidget || _gm.IsShowGiftWidget)
+            _path = "UI/BeforeInGame/CarParkWidget";
+        bool _isShowGift = _gm.IsShowGiftWidget && Resources.Load("UI/BeforeInGame/ShopWidget") != null;
+        _gm.IsShowCarParkWidget = _gm.IsShowPropSelectWidget = _gm.IsShowMapSelectWidget = _gm.IsShowGiftWidget = false;
+
+        if (Resources.Load(_path) == null)
+            _path = "UI/BeforeInGame/HomePageWidget";
+        ShowBWidget(_path, true);
+        if (_isShowGift)
+            ShowBWidget("UI/BeforeInGame/ShopWidget", ShopTypeAboutUI.GiftShop, eDiammonOrGoldLimit.None, true);
     }
 
     private void Init()
