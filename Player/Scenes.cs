@@ -11,7 +11,40 @@ public static class Scenes
         {
             case "GameLogo": GameLogo(); break;
             case "BeforeInGameView": new GameObject("BeforeInGameController").AddComponent<BeforeInGameController>(); break;
+            default: if (GameSingleton.Instance.dicSceneInfo.ContainsKey(name)) Level(); break;
         }
+    }
+
+    /// <summary>
+    /// Every level scene (GameSingleton.dicSceneInfo): the tagged way points, the pass path, then the
+    /// GameResource root with GameUIController, woken last so its Awake finds the tags.
+    /// </summary>
+    private static void Level()
+    {
+        Tagged("MapPoints").AddComponent<WayPointManager>();
+        foreach (string tag in new[] { "GunNormalPoints", "GunEndLessPoints", "CarNormalPoints", "CarEndLessPoints" })
+            Child(Tagged(tag), "Points").AddComponent<WayPointManager>();
+        Tagged("LiveCarPoint");
+        GameObject path = new GameObject("PathCtr");
+        path.AddComponent<PathCtr>();
+        GameObject live = Child(path, "LivePath");
+        PathAremCtr arem = live.AddComponent<PathAremCtr>();
+        arem.PlayMode = eMatchPlayMode.Live;
+        GameObject end = Child(live, "EndPath");
+        arem.LiveModeEndPath = end.AddComponent<CameraPathBezierAnimator>();
+        Child(end, "Point1");
+        Child(end, "Point2").transform.position = new Vector3(0, 0, 50);
+
+        GameObject root = new GameObject("GameResource");
+        root.SetActive(false);
+        root.AddComponent<GameResource>().CameraPrefabs = Resources.Load("Game/GameCamera") as GameObject;
+        root.AddComponent<GameUIController>();
+        root.SetActive(true);
+    }
+
+    private static GameObject Tagged(string tag)
+    {
+        return new GameObject(tag) { tag = tag };
     }
 
     private static void GameLogo()

@@ -47,6 +47,7 @@ public class CarModeController
 		SetStatus(eGameStatus.Gaming);
 		GameManager.Instance.RealStartGame();
 		GameUIController.Instance.CarUI.ShowUITweenMethod();
+		GameManager.Instance.UpdatePlayerScore();
 	}
 
 	/// <summary>

@@ -40,6 +40,7 @@ public class GunModeController
 		SetStatus(eGameStatus.Gaming);
 		GameUIController.Instance.GunUI.ShowUITweenMethod();
 		GameUIController.Instance.GunUI.UpdateUI();
+		GameManager.Instance.UpdatePlayerScore();
 		GameManager.Instance.RealStartGame();
 	}
 

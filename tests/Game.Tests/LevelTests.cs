@@ -1,0 +1,135 @@
+using UnityEngine;
+using Xunit;
+
+public class LevelTests
+{
+    // Starts level 1 the way prop selection does: the selection is set on GameManager, then StartMatchLevel.
+    private static void StartLevel1()
+    {
+        EngineHost.Errors.Clear(); // what the menu scene logged is not the level's
+        GameManager gm = GameManager.Instance;
+        gm.SelectedMatchLevel = 1;
+        gm.SelectedMatchLevelType = eMatchLevelType.Normal;
+        gm.SelectedMatch = GameSingleton.Instance.dicNormalMatchChapter[1];
+        gm.StartMatchLevel(gm.SelectedMatchLevel, gm.SelectedMatchLevelType, gm.SelectedMatch);
+        Host.Wait(0.5f);
+    }
+
+    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
+
+    [Fact]
+    public void Level1LoadsItsSceneAndShowsTheGunHud()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        StartLevel1();
+        Assert.Equal(GameSingleton.Instance.dicNormalMatchChapter[1].SceneName, Application.loadedLevelName);
+        Assert.Equal("0/10", Text("GunModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNumLabel"));
+        Assert.Equal("100/100", Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        Assert.Equal("12", Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+        Assert.Equal("+60", Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
+        Assert.Null(TestHost.Find("CarModelWidget"));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void DamageTakesTheSelectedArmourFirst()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        PropEntity armour = HeroEntity.Instance.GetPropEntity("ResName3");
+        armour.Count = 1;
+        HeroEntity.Instance.MySelectPropDic.Add(armour.ePropName, armour);
+        StartLevel1();
+        Assert.Equal(0, armour.Count);
+        GameManager.Instance.MinusHp(30);
+        Assert.Equal("70/100", Text("GunModelWidget/TopWidget/HpPropSilderWidget/FontSlider/Label"));
+        Assert.Equal("100/100", Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        GameManager.Instance.MinusHp(90);
+        Assert.Equal("80/100", Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        Assert.Equal("0/100", Text("GunModelWidget/TopWidget/HpPropSilderWidget/FontSlider/Label"));
+    }
+
+    [Fact]
+    public void PauseThenContinueThenBackToTheMenus()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        StartLevel1();
+        Host.Click("GunModelWidget/TopWidget/PauseBtn");
+        Assert.NotNull(PauseGamePanel.Instance);
+        Assert.Equal(0, Time.timeScale);
+        Assert.Null(TestHost.Find("GunModelWidget"));
+        Host.Click("PauseGamePanel/ContinueBtn");
+        Assert.Null(PauseGamePanel.Instance);
+        Assert.Equal(1, Time.timeScale);
+        Assert.NotNull(TestHost.Find("GunModelWidget"));
+
+        Host.Click("GunModelWidget/TopWidget/PauseBtn");
+        Host.Click("PauseGamePanel/BackToMenuBtn");
+        Host.Wait(0.1f);
+        Assert.Equal("BeforeInGameView", Application.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
+    }
+
+    [Fact]
+    public void APropIsUsedFromTheHudOrBoughtWhenNoneIsLeft()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        PropEntity adrenalin = HeroEntity.Instance.GetPropEntity("ResName2");
+        adrenalin.Count = 1;
+        StartLevel1();
+        Host.Click("GunModelWidget/BottomWidget/Prop2Bg");
+        Assert.Equal("0", Text("GunModelWidget/BottomWidget/Prop2Bg/Num"));
+        Assert.Equal(0.5f, Time.timeScale);
+        Host.Wait(1f);
+        Assert.True(TestHost.Find("Prop2Bg/Sprite/CDCool").GetComponent<UISprite>().fillAmount < 1);
+        Host.Wait(9f);
+        Assert.Equal(1, Time.timeScale);
+
+        int gold = HeroEntity.Instance.GoldCoin;
+        Host.Click("GunModelWidget/BottomWidget/Prop2Bg");
+        Assert.Equal(1, adrenalin.Count);
+        Assert.Equal(gold - adrenalin.GoldCoinPrice, HeroEntity.Instance.GoldCoin);
+        Assert.StartsWith("-" + adrenalin.GoldCoinPrice + "Coin", Text("InfoMessages/Info"));
+        HeroEntity.Instance.GoldCoin = 0;
+        adrenalin.Count = 0;
+        Host.Click("GunModelWidget/BottomWidget/Prop2Bg");
+        Assert.Equal(0, adrenalin.Count);
+        Assert.Equal("You don't have enough coins, please recharge", Text("InfoMessages/Info"));
+    }
+
+    [Fact]
+    public void GunsChangeAndTheMagazineReloadsFromTheReserve()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        GunEntity mp5 = HeroEntity.Instance.MyGunList.Find(g => g.ResName == "JMC_A_02");
+        mp5.IsPlayerGeted = true;
+        mp5.Level = 1;
+        StartLevel1();
+        Host.Click("GunModelWidget/BottomWidget/NextBtn");
+        Assert.Same(mp5, HeroEntity.Instance.CurrentGun);
+        Assert.Equal(mp5.SpriteName, TestHost.Find("BottomWidget/ChangeGunBtn").GetComponent<UISprite>().spriteName);
+        Assert.Equal("20", Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+
+        GunController.Instance.GunCurrentBulletNum = 5;
+        Host.Click("GunModelWidget/BottomWidget/ChangeGunBtn");
+        Assert.Equal("20", Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+        Assert.Equal("+45", Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
+    }
+
+    [Fact]
+    public void TheEarlyGoalChangesToTheCarWhoseSpeedTimeRunsOut()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        StartLevel1();
+        GunController.Instance.KillNPCNum = 10;
+        Host.Wait(3.5f);
+        Assert.NotNull(TestHost.Find("GunModelWidget"));
+        Host.Wait(1f);
+        Assert.Null(TestHost.Find("GunModelWidget"));
+        Assert.Equal("Time left:", Text("CarModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNeedDesLabel"));
+        Assert.Equal(eMatchPlayMode.Speed, GameManager.Instance.CarModeCtrl.CarCurrentData.PlayMode);
+
+        Host.Wait(41f);
+        Assert.Equal(eGameType.eEnd, GameManager.Instance.GameType);
+        Assert.NotNull(TestHost.Find("NewGameNotePanel"));
+    }
+}
