@@ -67,6 +67,8 @@ public static class Host
         sb.Append(new string(' ', depth * 2)).Append(t.name);
         foreach (Component c in t.gameObject.GetComponents<Component>())
         {
+            if (c is UIWidget widget && widget.color != Color.white)
+                sb.Append(widget.color == Color.gray ? " grey" : string.Format(System.Globalization.CultureInfo.InvariantCulture, " color={0:0.##},{1:0.##},{2:0.##}", widget.color.r, widget.color.g, widget.color.b));
             if (c is UILabel label) sb.Append(" \"").Append(label.text).Append('"');
             else if (c is UISprite sprite)
             {
@@ -74,6 +76,9 @@ public static class Host
                 if (sprite.fillAmount < 1) sb.Append(" fill=").Append(sprite.fillAmount.ToString("0.00"));
             }
             else if (c is UIButton button && !button.isEnabled) sb.Append(" (disabled)");
+            else if (c is TweenPosition tween && t.localPosition != Vector3.zero)
+                sb.Append(string.Format(System.Globalization.CultureInfo.InvariantCulture, " at={0:0.#},{1:0.#}", t.localPosition.x, t.localPosition.y));
+            else if (c is AudioSource audio) sb.Append(audio.isPlaying ? " (playing)" : " (stopped)");
             else if (c is UISlider slider) sb.Append(" value=").Append(slider.value.ToString("0.00"));
         }
         sb.Append('\n');

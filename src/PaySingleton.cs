@@ -22,7 +22,7 @@ public class PaySingleton
 		if (_args._eLostCause == eLostCause.None)
 		{
 			_Prop.Count += _Num;
-			Hero.Save();
+			Saved();
 		}
 		return _args;
 	}
@@ -40,7 +40,7 @@ public class PaySingleton
 		{
 			_Car.IsPlayerGeted = true;
 			_Car.Level = _next;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -58,7 +58,7 @@ public class PaySingleton
 		{
 			_Gun.IsPlayerGeted = true;
 			_Gun.Level = _next;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -70,7 +70,7 @@ public class PaySingleton
 		if (_cause == eLostCause.None)
 		{
 			Hero.GoldCoin += _Gold;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -82,7 +82,7 @@ public class PaySingleton
 		if (_cause == eLostCause.None)
 		{
 			Hero.CopperCoin += _Copper;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -91,7 +91,7 @@ public class PaySingleton
 	public void GetGold(int _Gold)
 	{
 		Hero.GoldCoin += _Gold;
-		Hero.Save();
+		Saved();
 	}
 
 	//人民币买钻石
@@ -102,7 +102,7 @@ public class PaySingleton
 			return NotPaid();
 		}
 		Hero.Diamond += _Diammon;
-		Hero.Save();
+		Saved();
 		return eLostCause.None;
 	}
 
@@ -131,8 +131,15 @@ public class PaySingleton
 			if (_Gift.DicPropNum.TryGetValue(_prop.ResName, out _num))
 				_prop.Count += _num;
 		}
-		Hero.Save();
+		Saved();
 		return eLostCause.None;
+	}
+
+	//存档, 顶栏的钱数随之刷新
+	private void Saved()
+	{
+		Hero.Save();
+		if (TopWidget.Instance != null) TopWidget.Instance.UpdateInfo();
 	}
 
 	private eLostCause PayGold(int _Price)
