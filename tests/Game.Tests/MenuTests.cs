@@ -57,6 +57,9 @@ public class MenuTests
         Assert.NotEqual(Vector3.zero, TestHost.Find("EffectLabel/Btn").transform.localPosition);
         Host.Click("MusicLabel/Btn");
         Assert.True(MusicOn());
+        Host.Click("AboutBtn");
+        Assert.NotNull(TestHost.Find("BottomWidget/AboutWidget"));
+        Assert.Null(TestHost.Find("BottomWidget/SetUpGameWidget"));
         Assert.Empty(EngineHost.Errors);
     }
 
