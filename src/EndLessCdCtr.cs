@@ -29,9 +29,9 @@ public class EndLessCdCtr : MonoBehaviour
         _nowTime = System.DateTime.Now;
         DateTime prveDate = GameTimeCoolSingleton.Instance.GetDateTime(this.Type);
         _span = _nowTime - prveDate;
-        // Days are ignored, so 1 day 2 minutes reads as 120 s. A missing save gives
-        // DateTime.MaxValue and a negative span, which counts as no cooldown.
-        _nowTimeCd = _span.Hours * 3600 + _span.Minutes * 60 + _span.Seconds;
+        // Whole span, capped at the 300 s cooldown. A missing save gives DateTime.MaxValue and a
+        // negative span, which counts as no cooldown.
+        _nowTimeCd = (int)Math.Max(-1, Math.Min(300, _span.TotalSeconds));
 
         switch (Type)
         {
