@@ -12,7 +12,7 @@ namespace UnityEngine
         private string _name = "";
         internal bool destroyed;
 
-        public string name { get { return _name; } set { _name = value; } }
+        public virtual string name { get { return _name; } set { _name = value; } }
 
         public static bool operator ==(Object a, Object b)
         {
@@ -174,6 +174,8 @@ namespace UnityEngine
     {
         private GameObject _gameObject;
         internal void Attach(GameObject go) { _gameObject = go; name = go.name; }
+        // A component's name is its object's name, as in Unity (a renamed object is found by its new name).
+        public override string name { get { return _gameObject != null ? _gameObject.name : base.name; } set { if (_gameObject != null) _gameObject.name = value; else base.name = value; } }
 
         public GameObject gameObject { get { return _gameObject; } }
         public Transform transform { get { return _gameObject.transform; } }

@@ -8,6 +8,7 @@ public class CarParkTests
     private static void OpenCarPark(bool fresh = true)
     {
         if (fresh) TestHost.Fresh("BeforeInGameView"); else TestHost.Restart("BeforeInGameView");
+        Host.Wait(1);
         Assert.True(Host.Click("ContinueGameBtn"));
         Host.Wait(1);
     }
@@ -80,7 +81,7 @@ public class CarParkTests
         Host.Wait(1);
         Assert.Equal(eMatchLevelType.GunEndLess, GameManager.Instance.SelectedMatchLevelType);
         Assert.Same(GameSingleton.Instance.dicGunEndLessMatchChaper[1], GameManager.Instance.SelectedMatch);
-        Assert.NotNull(PropSelectWidget.Instance);
+        Assert.NotNull(TestHost.Find("UI Root/PropSelectWidget"));
         Assert.Null(CarParkWidget.Instance);
     }
 
