@@ -14,4 +14,8 @@ public static class GameConstant
 	//兑换选项, 下标 = ShopRechargeItem.Order: 钻石 -> 金币
 	public static int[] DiammonUseAddGoldArray = { 10, 50, 100, 300, 600, 1200 };
 	public static int[] GoldAddArray = { 1000, 5500, 12000, 39000, 84000, 180000 };
+
+	//兑换选项, 下标 = ShopRechargeItem.Order: 钻石 -> 铜币 (RechargeWidget)
+	public static int[] DiammonUseAddCopperArray = { 10, 50, 100 };
+	public static int[] CopperAddArray = { 2000, 11000, 24000 };
 }

@@ -103,7 +103,7 @@ public enum ePropName
 }
 
 //充值类型
-public enum eRechargeType { None, eUseRMBToDiammon, eUseDiammonToGold }
+public enum eRechargeType { None, eUseRMBToDiammon, eUseDiammonToGold, eUseDiammonToCopper }
 
 //任务奖励
 public enum eRewardType { eGold, eDiammon, eProp }

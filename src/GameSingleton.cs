@@ -2026,7 +2026,7 @@ public class GameSingleton {
 		dicLotteryGoodEntity.Add (goodsEntity.Id,goodsEntity);
 		goodsEntity=new LotteryGoods(4,"Accelerate props","ResName8",eEntityType.Prop,"末日UI-道具-03道具06",2,25,32);
 		dicLotteryGoodEntity.Add (goodsEntity.Id,goodsEntity);
-		goodsEntity=new LotteryGoods(5,"RPG Missile","ResName6",eEntityType.Prop,"末日UI-道具-03道具05",3,25,35);
+		goodsEntity=new LotteryGoods(5,"RPG Missile","ResName6",eEntityType.Prop,"末日UI-道具-03道具05",3,33,40);
 		dicLotteryGoodEntity.Add (goodsEntity.Id,goodsEntity);
 		goodsEntity=new LotteryGoods(6,"On-board Magazine","ResName5",eEntityType.Prop,"末日UI-道具-03道具08",3,41,48);
 		dicLotteryGoodEntity.Add (goodsEntity.Id,goodsEntity);

@@ -6,7 +6,7 @@ using System;
 /// </summary>
 public class RMBToGoldSureWindow : MonoBehaviour
 {
-    private static string _path = string.Empty;
+    private static string _path = "UI/BeforeInGame/Shop/RMBToGoldSureWindow";
     private Action<double, int> _del;
     private double _rmbPrice;
     private int _goldCount;
@@ -59,8 +59,6 @@ public class RMBToGoldSureWindow : MonoBehaviour
     public static void ShowRMBToGoldSureWindow(double _RMBPrice, int _GoldCount, Action<double, int> _Del)
     {
         UIRoot uiRoot = GameObject.FindObjectOfType<UIRoot>();
-        // Loads from _path, which nothing shown assigns; Load returns null for a path it cannot
-        // find.
         GameObject go = Resources.Load<GameObject>(_path);
         _window = NGUITools.AddChild(uiRoot.gameObject, go).GetComponent<RMBToGoldSureWindow>();
         _window.Init(_RMBPrice, _GoldCount, _Del);
