@@ -82,7 +82,7 @@ public class CarParkTests
         Assert.Equal(eMatchLevelType.GunEndLess, GameManager.Instance.SelectedMatchLevelType);
         Assert.Same(GameSingleton.Instance.dicGunEndLessMatchChaper[1], GameManager.Instance.SelectedMatch);
         Assert.NotNull(TestHost.Find("UI Root/PropSelectWidget"));
-        Assert.Null(CarParkWidget.Instance);
+        Assert.True(CarParkWidget.Instance == null);
     }
 
     [Fact]
