@@ -7,7 +7,7 @@
 public enum SceneLoadType { eDynamic, eStatic }
 
 //打开商城时显示的页面
-public enum ShopTypeAboutUI { PropShop, RechargeShop, eCarAndGun }
+public enum ShopTypeAboutUI { PropShop, RechargeShop, eCarAndGun, GiftShop }
 
 //广告时机
 public enum eAdMobType { Pause, Loser, PreThreeIndex }
@@ -64,7 +64,7 @@ public enum eGunOPType { AutoShoot, HalfAuto }
 public enum eGunType { eModern, eArrow, eLimitless, eEnergy }
 
 //购买结果: None为成功, 其余为失败原因
-public enum eLostCause { None, eLackOfCopperCoin, eLackOfGoldCoin, eLackOfDiammon, eRMBPayFailed }
+public enum eLostCause { None, eLackOfCopperCoin, eLackOfGoldCoin, eLackOfDiammon, eRMBPayFailed, eMaxLevel }
 
 //关卡玩法: 先枪后车等
 public enum eMatchLevelPlayType { All, OnlyCar, EarlyGun, OnlyGun, EarlyCar }
