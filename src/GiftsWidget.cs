@@ -66,7 +66,6 @@ public class GiftsWidget : MonoBehaviour {
 			if(_LostCause == eLostCause.None)
 			{
 				_item.BuyTheGift();
-				TopWidget.Instance.UpdateInfo();
 			}
 		});
 	}

@@ -103,7 +103,7 @@ public class PaySingleton
 		}
 		Hero.Diamond += _Diammon;
 		Saved();
-		return eLostCause.None;
+		return Answered(eLostCause.None);
 	}
 
 	//人民币买礼包: its coins, diamonds, car or gun, and props
@@ -132,7 +132,7 @@ public class PaySingleton
 				_prop.Count += _num;
 		}
 		Saved();
-		return eLostCause.None;
+		return Answered(eLostCause.None);
 	}
 
 	//存档, 顶栏的钱数随之刷新
@@ -164,11 +164,18 @@ public class PaySingleton
 		return eLostCause.None;
 	}
 
-	// The buyer is told; SureBuyPanel closes itself only through CallBack, which it leaves to this
-	// class for real-money purchases (issue 5 joins SureBuyPanel.Instance.CallBack here).
+	// The buyer is told.
 	private eLostCause NotPaid()
 	{
 		InfoSingleton.Instance.Add("Payment was not completed");
-		return eLostCause.eRMBPayFailed;
+		return Answered(eLostCause.eRMBPayFailed);
+	}
+
+	// SureBuyPanel leaves CallBack to this class for real-money purchases: its buyer learns the
+	// result and the panel closes.
+	private eLostCause Answered(eLostCause _Cause)
+	{
+		if (SureBuyPanel.Instance != null) SureBuyPanel.Instance.CallBack(_Cause);
+		return _Cause;
 	}
 }

@@ -40,11 +40,7 @@ public class RechargeWidget : MonoBehaviour {
 	//购买结果: 钻石不足时弹出充值提示
 	void BuyCallBack(eLostCause _LostCause)
 	{
-		if(_LostCause == eLostCause.None)
-		{
-			TopWidget.Instance.UpdateInfo();
-		}
-		else if(_LostCause == eLostCause.eLackOfDiammon)
+		if(_LostCause == eLostCause.eLackOfDiammon)
 		{
 			BeforeInGameController.Instance.ShowBPanel("UI/BeforeInGame/IsInRechargePanel", eDiammonOrGoldLimit.eLackOfDiammon);
 		}

@@ -40,7 +40,6 @@ public class ShopPropItem : MonoBehaviour {
 		if(PaySingleton.Instance.UseCoinBuyProp(MyPropEntity, 1)._eLostCause == eLostCause.None)
 		{
 			UpdateInfo(MyPropEntity);
-			TopWidget.Instance.UpdateInfo();
 		}
 		else
 		{
