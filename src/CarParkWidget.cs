@@ -117,9 +117,9 @@ public class CarParkWidget : MonoBehaviour
 	//购买结果
 	private void BuyCarCallBack(eLostCause _Cause)
 	{
+		// 顶栏由PaySingleton刷新
 		if (_Cause == eLostCause.None)
 		{
-			TopWidget.Instance.UpdateInfo();
 			UpdateCarList();
 		}
 		else if (_Cause == eLostCause.eLackOfGoldCoin)

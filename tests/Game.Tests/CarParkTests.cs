@@ -41,6 +41,7 @@ public class CarParkTests
         HeroEntity.Instance.GoldCoin = 10000;
         BuySelected("JMM_A_04");
         Assert.Equal(4000, HeroEntity.Instance.GoldCoin);
+        Assert.Equal("4000", Text("GoldCoinSprite/GoldCoinNumLabel"));
         Assert.Equal("Lv1", Text("CarList/Grid/JMM_A_04/LevelLabel"));
         Assert.True(TestHost.Find("CarList/DriveBtn").GetComponent<UIButton>().isEnabled);
         Assert.Null(TestHost.Find("SureBuyPanel"));
