@@ -7,7 +7,7 @@
 public enum SceneLoadType { eDynamic, eStatic }
 
 //打开商城时显示的页面
-public enum ShopTypeAboutUI { PropShop, RechargeShop, eCarAndGun }
+public enum ShopTypeAboutUI { PropShop, RechargeShop, eCarAndGun, GiftShop }
 
 //广告时机
 public enum eAdMobType { Pause, Loser, PreThreeIndex }

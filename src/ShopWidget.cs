@@ -41,8 +41,6 @@ public class ShopWidget : MonoBehaviour {
     public string CarResName = string.Empty;
     //直接展示道具带的枪图片
     public string GunResName = string.Empty;
-    //是否直接打开礼包界面
-    private bool _isShowGifts;
 
 	void Awake ()
 	{
@@ -95,13 +93,13 @@ public class ShopWidget : MonoBehaviour {
 
     private void InstantiateMethod() //初始化界面进行的操作
     {
-        if (_isShowGifts)   //从关卡返回时打开礼包界面
-        {
-            ShowGiftsShop();
-        }
-        else if (MyShopType == ShopTypeAboutUI.RechargeShop)   //直接打开充值界面
+        if (MyShopType == ShopTypeAboutUI.RechargeShop)   //直接打开充值界面
         {
             BtnRechargeClick();
+        }
+        else if (MyShopType == ShopTypeAboutUI.GiftShop)   //从关卡返回时打开礼包界面
+        {
+            ShowGiftsShop();
         }
         else if (MyShopType == ShopTypeAboutUI.PropShop || MyShopType == ShopTypeAboutUI.eCarAndGun)   //车库中打开购物车界面
         {
@@ -206,18 +204,6 @@ public class ShopWidget : MonoBehaviour {
     public void ShowRechargeShop(eDiammonOrGoldLimit _LimitReson = eDiammonOrGoldLimit.None)
     {
 		BtnRechargeClick();
-    }
-
-    /// <summary>
-    /// 直接显示礼包界面 (从关卡返回, GameManager.IsShowGiftWidget); 商城初始化之前调用时在初始化时打开
-    /// </summary>
-    public void ShowGiftsWidget()
-    {
-        _isShowGifts = true;
-        if (_rightWidget != null)
-        {
-            ShowGiftsShop();
-        }
     }
 
 	/// <summary>

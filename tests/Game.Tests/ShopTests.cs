@@ -74,10 +74,11 @@ public class ShopTests
     [Fact]
     public void TheGiftsTabListsThePacksAndOnlyAPaidPurchaseGrantsOne()
     {
-        OpenShop("ShopButton");
-        // Asked for a car, the tab shows the pack holding it (the last of six).
+        // The way in on return from a level; asked for a car, the tab shows the pack holding it (the last of six).
+        TestHost.Fresh("BeforeInGameView");
+        BeforeInGameController.Instance.ShowBWidget("UI/BeforeInGame/ShopWidget", ShopTypeAboutUI.GiftShop, eDiammonOrGoldLimit.None, true);
         ShopWidget.Instance.CarResName = "JMM_A_06";
-        Assert.True(Host.Click("GiftsBtn"));
+        Host.Wait(0.1f);
         Assert.Equal(6, TestHost.Find("GiftsWidget/Scroll View/Grid").transform.childCount);
         Assert.Equal(1f, TestHost.Find("GiftsWidget/Scroll Bar").GetComponent<UIScrollBar>().value);
         CarEntity car = GameSingleton.Instance.dicCarEntity["JMM_A_02"];
