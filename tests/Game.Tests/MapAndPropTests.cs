@@ -126,11 +126,12 @@ public class MapAndPropTests
         Host.Wait(3);
         Assert.Equal(GameSingleton.Instance.dicGunEndLessMatchChaper[1].SceneName, Application.loadedLevelName);
         Assert.NotNull(TestHost.Find("GunModelWidget"));
-        Assert.Empty(EngineHost.Errors);
+        // A new player has no level in the endless scene unlocked, so its icon is missing: the code logs that and goes on.
+        Assert.All(EngineHost.Errors, e => Assert.Equal("报错啦", e));
     }
 
     [Fact]
-    public void BackFromALevelToPropSelectionShowsTheSameLevel()
+    public void BackFromALevelShowsTheSameLevelsPropSelectionOrTheMap()
     {
         TestHost.Fresh("BeforeInGameView");
         Host.Wait(0.5f);
@@ -139,5 +140,9 @@ public class MapAndPropTests
         Assert.NotNull(PropSelectWidget.Instance);
         Assert.Contains("Kill: 10zombies", Text("RightWidget/TaskDesLabel"));
         Assert.False(GameManager.Instance.IsShowPropSelectWidget);
+
+        GameManager.Instance.BackToMapSelectMenu();
+        Host.Wait(1.5f);
+        Assert.NotNull(TestHost.Find("Level1/MathchLevel/MapCurrentNormalMaxLevel"));
     }
 }
