@@ -6,18 +6,10 @@ using System.Collections.Generic;
 /// </summary>
 public class MapSelectDataCtr
 {
-	private static MapSelectDataCtr _instance;
-	public static MapSelectDataCtr Instance
-	{
-		get
-		{
-			if (_instance == null)
-			{
-				_instance = new MapSelectDataCtr();
-			}
-			return _instance;
-		}
-	}
+	// Created on first use (the explicit static constructor keeps it from being made earlier), and
+	// kept as long as the catalogue that fills it.
+	public static readonly MapSelectDataCtr Instance = new MapSelectDataCtr();
+	static MapSelectDataCtr() {}
 
 	public Dictionary<int, MatchLevel> DicMatchLevel = new Dictionary<int, MatchLevel>();
 
