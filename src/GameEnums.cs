@@ -63,7 +63,7 @@ public enum eGunOPType { AutoShoot, HalfAuto }
 //枪的种类
 public enum eGunType { eModern, eArrow, eLimitless, eEnergy }
 
-//购买结果: None为成功, 其余为失败原因 (eMaxLevel: 已满级)
+//购买结果: None为成功, 其余为失败原因
 public enum eLostCause { None, eLackOfCopperCoin, eLackOfGoldCoin, eLackOfDiammon, eRMBPayFailed, eMaxLevel }
 
 //关卡玩法: 先枪后车等
