@@ -157,8 +157,8 @@ public class PaySingleton
 		return eLostCause.None;
 	}
 
-	// The buyer is told; SureBuyPanel closes itself only through CallBack, which it leaves to this
-	// class for real-money purchases (issue 5 joins SureBuyPanel.Instance.CallBack here).
+	// The buyer is told. SureBuyPanel leaves CallBack to this class for real-money purchases: once
+	// SureBuyPanel builds, both real-money methods must end with SureBuyPanel.Instance.CallBack(cause).
 	private eLostCause NotPaid()
 	{
 		InfoSingleton.Instance.Add("Payment was not completed");
