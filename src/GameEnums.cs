@@ -7,7 +7,7 @@
 public enum SceneLoadType { eDynamic, eStatic }
 
 //打开商城时显示的页面
-public enum ShopTypeAboutUI { PropShop, RechargeShop, eCarAndGun }
+public enum ShopTypeAboutUI { PropShop, RechargeShop, eCarAndGun, GiftShop }
 
 //广告时机
 public enum eAdMobType { Pause, Loser, PreThreeIndex }
@@ -103,7 +103,7 @@ public enum ePropName
 }
 
 //充值类型
-public enum eRechargeType { None, eUseRMBToDiammon, eUseDiammonToGold }
+public enum eRechargeType { None, eUseRMBToDiammon, eUseDiammonToGold, eUseDiammonToCopper }
 
 //任务奖励
 public enum eRewardType { eGold, eDiammon, eProp }

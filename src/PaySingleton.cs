@@ -22,7 +22,7 @@ public class PaySingleton
 		if (_args._eLostCause == eLostCause.None)
 		{
 			_Prop.Count += _Num;
-			Hero.Save();
+			Saved();
 		}
 		return _args;
 	}
@@ -40,7 +40,7 @@ public class PaySingleton
 		{
 			_Car.IsPlayerGeted = true;
 			_Car.Level = _next;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -58,7 +58,7 @@ public class PaySingleton
 		{
 			_Gun.IsPlayerGeted = true;
 			_Gun.Level = _next;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -70,7 +70,7 @@ public class PaySingleton
 		if (_cause == eLostCause.None)
 		{
 			Hero.GoldCoin += _Gold;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -82,7 +82,7 @@ public class PaySingleton
 		if (_cause == eLostCause.None)
 		{
 			Hero.CopperCoin += _Copper;
-			Hero.Save();
+			Saved();
 		}
 		return _cause;
 	}
@@ -91,7 +91,7 @@ public class PaySingleton
 	public void GetGold(int _Gold)
 	{
 		Hero.GoldCoin += _Gold;
-		Hero.Save();
+		Saved();
 	}
 
 	//人民币买钻石
@@ -102,8 +102,8 @@ public class PaySingleton
 			return NotPaid();
 		}
 		Hero.Diamond += _Diammon;
-		Hero.Save();
-		return eLostCause.None;
+		Saved();
+		return Answered(eLostCause.None);
 	}
 
 	//人民币买礼包: its coins, diamonds, car or gun, and props
@@ -131,8 +131,15 @@ public class PaySingleton
 			if (_Gift.DicPropNum.TryGetValue(_prop.ResName, out _num))
 				_prop.Count += _num;
 		}
+		Saved();
+		return Answered(eLostCause.None);
+	}
+
+	//存档, 顶栏的钱数随之刷新
+	private void Saved()
+	{
 		Hero.Save();
-		return eLostCause.None;
+		if (TopWidget.Instance != null) TopWidget.Instance.UpdateInfo();
 	}
 
 	private eLostCause PayGold(int _Price)
@@ -157,11 +164,18 @@ public class PaySingleton
 		return eLostCause.None;
 	}
 
-	// The buyer is told. SureBuyPanel leaves CallBack to this class for real-money purchases: once
-	// SureBuyPanel builds, both real-money methods must end with SureBuyPanel.Instance.CallBack(cause).
+	// The buyer is told.
 	private eLostCause NotPaid()
 	{
 		InfoSingleton.Instance.Add("Payment was not completed");
-		return eLostCause.eRMBPayFailed;
+		return Answered(eLostCause.eRMBPayFailed);
+	}
+
+	// SureBuyPanel leaves CallBack to this class for real-money purchases: its buyer learns the
+	// result and the panel closes.
+	private eLostCause Answered(eLostCause _Cause)
+	{
+		if (SureBuyPanel.Instance != null) SureBuyPanel.Instance.CallBack(_Cause);
+		return _Cause;
 	}
 }

@@ -93,7 +93,15 @@ public class ShopWidget : MonoBehaviour {
 
     private void InstantiateMethod() //初始化界面进行的操作
     {
-        if (MyShopType == ShopTypeAboutUI.eCarAndGun)   //车库中打开购物车界面
+        if (MyShopType == ShopTypeAboutUI.RechargeShop)   //直接打开充值界面
+        {
+            BtnRechargeClick();
+        }
+        else if (MyShopType == ShopTypeAboutUI.GiftShop)   //从关卡返回时打开礼包界面
+        {
+            ShowGiftsShop();
+        }
+        else if (MyShopType == ShopTypeAboutUI.PropShop || MyShopType == ShopTypeAboutUI.eCarAndGun)   //车库中打开购物车界面
         {
             ShowPropShop(); //默认打开道具界面
         }
@@ -195,8 +203,7 @@ public class ShopWidget : MonoBehaviour {
     /// </summary>
     public void ShowRechargeShop(eDiammonOrGoldLimit _LimitReson = eDiammonOrGoldLimit.None)
     {
-		//夺宝金币不足上报
-		InfoSingleton.Instance.Add("Fail:Lack of gold Coins");
+		BtnRechargeClick();
     }
 
 	/// <summary>
