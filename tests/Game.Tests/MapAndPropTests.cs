@@ -31,7 +31,7 @@ public class MapAndPropTests
         Assert.Equal(Color.gray, TestHost.Find("Level2/MathchLevel").GetComponent<UISprite>().color);
         Assert.NotNull(TestHost.Find("Level1/MathchLevel/MapCurrentNormalMaxLevel"));
         Assert.False(Host.Click("Scroll View/Level2"));
-        Assert.False(TestHost.Find("GoldStarIcon") != null);
+        Assert.Null(TestHost.Find("GoldStarIcon"));
         Assert.Equal("Rookie Mercenary", Text("BottomWidget/ThreeLabel"));
 
         Assert.True(Host.Click("MapSelectBackButton"));
