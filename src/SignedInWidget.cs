@@ -31,9 +31,9 @@ public class SignedInWidget : MonoBehaviour {
     {
         // Init must run before UpdateSignedUI, which writes to the items found there.
         Init();
-        UpdateSignedUI();
         SignedSingleton.Instance.ChangeWeekDel = NextWeek;
         SignedSingleton.Instance.InitSignedInDataInfo();
+        UpdateSignedUI();
         // Runs after InitSignedInDataInfo so the button state reflects the loaded sign-in data.
         UpdateBtnIsCanClick();
     }

@@ -69,6 +69,8 @@ public class TaskWidget : MonoBehaviour
         _closeDel = new EventDelegate(this, "CloseOnClick");
 
         _closeBtn.onClick.Add(_closeDel);
+
+        transform.FindChild("Bg/SignInBtn").GetComponent<UIButton>().onClick.Add(new EventDelegate(this, "SignInBtnOnClickMethod"));
     }
     /// <summary>
     /// 对任务进行初始化
