@@ -300,6 +300,7 @@ public class GameNotePanel : MonoBehaviour
         _uiSpriteGamePassOrFail.spriteName = "末日UI-胜败-02胜利";
         _passGameEffect.gameObject.SetActive(true);
         _failGameEffect.gameObject.SetActive(false);
+        _isPlotModel = GameManager.Instance.SelectedMatchLevelType == eMatchLevelType.Normal;
         PassGameClip();
 
     }

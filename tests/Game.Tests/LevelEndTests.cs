@@ -4,15 +4,15 @@ using Xunit;
 /// <summary>The end of a level: death and the revive offer, giving up, passing, the results and the way back.</summary>
 public class LevelEndTests
 {
-    // Level 1 started the way prop selection does (see LevelTests).
-    private static void StartLevel1()
+    // A level started the way prop selection does (see LevelTests).
+    private static void StartLevel(int level = 1, eMatchLevelType type = eMatchLevelType.Normal)
     {
         TestHost.Fresh("BeforeInGameView");
         EngineHost.Errors.Clear();
         GameManager gm = GameManager.Instance;
-        gm.SelectedMatchLevel = 1;
-        gm.SelectedMatchLevelType = eMatchLevelType.Normal;
-        gm.SelectedMatch = GameSingleton.Instance.dicNormalMatchChapter[1];
+        gm.SelectedMatchLevel = level;
+        gm.SelectedMatchLevelType = type;
+        gm.SelectedMatch = type == eMatchLevelType.Normal ? GameSingleton.Instance.dicNormalMatchChapter[level] : GameSingleton.Instance.dicGunEndLessMatchChaper[level];
         gm.StartMatchLevel(gm.SelectedMatchLevel, gm.SelectedMatchLevelType, gm.SelectedMatch);
         Host.Wait(0.5f);
     }
@@ -30,7 +30,7 @@ public class LevelEndTests
     [Fact]
     public void ALethalHitOpensTheReviveOfferOnce()
     {
-        StartLevel1();
+        StartLevel();
         Die();
         GameManager.Instance.MinusHp(10);
         Host.Wait(0.1f);
@@ -43,7 +43,7 @@ public class LevelEndTests
     [Fact]
     public void ReviveTakesItsPriceAndRestoresFullHealthAndPlay()
     {
-        StartLevel1();
+        StartLevel();
         Die();
         Host.Click("ReliveLifePanel/Bg/ReliveBtn");
         Assert.Null(ReliveLifePanel.Instance);
@@ -58,7 +58,7 @@ public class LevelEndTests
     [Fact]
     public void ReviveWithoutTheCoinsIsRefused()
     {
-        StartLevel1();
+        StartLevel();
         HeroEntity.Instance.GoldCoin = 1999;
         Die();
         Host.Click("ReliveLifePanel/Bg/ReliveBtn");
@@ -71,7 +71,7 @@ public class LevelEndTests
     [Fact]
     public void GiveUpShowsTheFailResults()
     {
-        StartLevel1();
+        StartLevel();
         Die();
         Host.Click("ReliveLifePanel/Bg/GiveUpBtn");
         Host.Wait(3);
@@ -88,13 +88,13 @@ public class LevelEndTests
     [Fact]
     public void PassingPlaysTheEndPathThenShowsTheResultsCreditsTheCoinsUnlocksLevel2AndSaves()
     {
-        StartLevel1();
+        StartLevel();
         GameManager.Instance.TheLevelAllKillNPCCount = 10;
         GameManager.Instance.PlayerScore = 1600; // 11600 with the pass bonus: above gold's 11500
         GameManager.Instance.PassGame();
         Host.Wait(1);
         Assert.Null(TestHost.Find("NewGameNotePanel"));
-        Assert.NotNull(TestHost.Find("LiveCarPoint"));
+        Assert.Equal(1, Count<CarParticleCtr>()); // the car shown on the end path
         Host.Wait(2.5f);
         Assert.Equal("末日UI-胜败-02胜利", TestHost.Find("NewGameNotePanel/GamePassOrDeadSprite").GetComponent<UISprite>().spriteName);
         Assert.Equal("末日UI-胜败-06勋章SSS", TestHost.Find("NewGameNotePanel/StarIcon").GetComponent<UISprite>().spriteName);
@@ -113,17 +113,57 @@ public class LevelEndTests
         Assert.Equal(5660, HeroEntity.Instance.GoldCoin);
     }
 
+    [Fact]
+    public void GivingUpAnEndlessRunStartsItsCooldownAndKeepsTheBestScore()
+    {
+        StartLevel(1, eMatchLevelType.GunEndLess);
+        GameManager.Instance.PlayerScore = 500;
+        Die();
+        Host.Click("ReliveLifePanel/Bg/GiveUpBtn");
+        Host.Wait(7);
+        Assert.True((System.DateTime.Now - GameTimeCoolSingleton.Instance.GetDateTime(eMatchLevelType.GunEndLess)).TotalSeconds < 60);
+        Assert.Equal(3500, HeroEntity.Instance.MaxScoreGunMode);
+        Assert.Null(TestHost.Find("NewGameNotePanel/AgainBtn"));
+        Assert.Empty(EngineHost.Errors);
+    }
+
+    [Fact]
+    public void PassingEveryThirdLevelShowsAnAd()
+    {
+        StartLevel(3);
+        var log = new System.Collections.Generic.List<string>();
+        System.Action<string> output = EngineHost.Output;
+        EngineHost.Output = log.Add;
+        GameManager.Instance.PassGame();
+        Host.Wait(7);
+        EngineHost.Output = output;
+        Assert.Contains("Ad: PreThreeIndex", log);
+    }
+
+    [Fact]
+    public void LeavingALevelSavesTheHerosLevelFromItsKills()
+    {
+        StartLevel();
+        HeroEntity.Instance.KillNPCCount = 250;
+        Host.Click("GunModelWidget/TopWidget/PauseBtn");
+        Host.Click("PauseGamePanel/BackToMenuBtn");
+        Host.Wait(0.5f);
+        TestHost.Restart("BeforeInGameView");
+        Assert.Equal(3, HeroEntity.Instance.Level);
+        Assert.Equal(GameSingleton.Instance.PlayerOtherNameList[0], HeroEntity.Instance.OtherName);
+    }
+
     [Theory]
     [InlineData(true, "NextLevelBtn", "MapSelectWidget")]
     [InlineData(false, "AgainBtn", "PropSelectWidget")]
     [InlineData(true, "BackToMenuBtn", "CarParkWidget")]
     [InlineData(false, "CloseBtn", "CarParkWidget")]
-    [InlineData(true, "GiftsNeedBtn", "ShopWidget")]
+    [InlineData(true, "GiftsNeedBtn", "GiftsWidget")]
     public void EachResultsButtonGoesBackToTheScreenItNames(bool pass, string button, string screen)
     {
-        StartLevel1();
-        if (pass) GameManager.Instance.PassGame(); else Die();
-        if (!pass) Host.Click("ReliveLifePanel/Bg/GiveUpBtn");
+        StartLevel();
+        if (pass) GameManager.Instance.PassGame();
+        else { Die(); Host.Click("ReliveLifePanel/Bg/GiveUpBtn"); }
         Host.Wait(7);
         Host.Click("NewGameNotePanel/" + button);
         Host.Wait(0.5f);
