@@ -10,7 +10,7 @@ public static class Scenes
         switch (name)
         {
             case "GameLogo": GameLogo(); break;
-            case "BeforeInGameView": new GameObject("BeforeInGameController").AddComponent<BeforeInGameController>(); break;
+            case "BeforeInGameView": GunShowroom(); new GameObject("BeforeInGameController").AddComponent<BeforeInGameController>(); break;
             default: if (GameSingleton.Instance.dicSceneInfo.ContainsKey(name)) Level(); break;
         }
     }
@@ -40,6 +40,32 @@ public static class Scenes
         root.AddComponent<GameResource>().CameraPrefabs = Resources.Load("Game/GameCamera") as GameObject;
         root.AddComponent<GameUIController>();
         root.SetActive(true);
+    }
+
+    /// <summary>
+    /// The menu scene's weapon showroom: the main camera, a model per gun (named by ResName, with its
+    /// Hanger/Hanger shown at the top level) under Gun/GameObject-Gun, a camera path per gun under
+    /// GunModelPathCtr, and an upgrade effect per gun for GunAddLevelEffectCtr.
+    /// </summary>
+    private static void GunShowroom()
+    {
+        new GameObject("Main Camera") { tag = "MainCamera" }.AddComponent<Camera>();
+        GameObject models = Child(new GameObject("Gun"), "GameObject-Gun");
+        GameObject paths = new GameObject("GunPath");
+        GameObject effects = new GameObject("GunAddLevelEffect");
+        GunAddLevelEffectCtr effect = effects.AddComponent<GunAddLevelEffectCtr>();
+        int i = 0;
+        foreach (string res in GameSingleton.Instance.dicGunEntity.Keys)
+        {
+            Child(Child(Child(models, res), "Hanger"), "Hanger").SetActive(false);
+            GameObject path = Child(paths, res);
+            path.AddComponent<CameraPathBezierAnimator>();
+            Child(path, "Point1").transform.position = new Vector3(i * 10, 2, -5);
+            Child(path, "Point2").transform.position = new Vector3(i * 10, 1, -2);
+            Set(effect, "_tra" + res, Child(effects, res).transform);
+            i++;
+        }
+        paths.AddComponent<GunModelPathCtr>();
     }
 
     private static GameObject Tagged(string tag)

@@ -17,6 +17,7 @@ public class CarParkWidget : MonoBehaviour
 	private UIButton _mapBtn;
 	private UIButton _carEndLessBtn;
 	private UIButton _gunEndLessBtn;
+	private UIButton _weaponBtn;
 	private UIGrid _carGrid;
 	private UIButton _buyBtn;
 	private UILabel _buyLabel;
@@ -45,6 +46,7 @@ public class CarParkWidget : MonoBehaviour
 		_mapBtn = transform.Find("MapBtn").GetComponent<UIButton>();
 		_carEndLessBtn = transform.Find("CarEndLessBtn").GetComponent<UIButton>();
 		_gunEndLessBtn = transform.Find("GunEndLessBtn").GetComponent<UIButton>();
+		_weaponBtn = transform.Find("WeaponBtn").GetComponent<UIButton>();
 		_carGrid = transform.Find("CarList/Grid").GetComponent<UIGrid>();
 		_carNameLabel = transform.Find("CarList/CarNameLabel").GetComponent<UILabel>();
 		_buyBtn = transform.Find("CarList/BuyBtn").GetComponent<UIButton>();
@@ -55,6 +57,7 @@ public class CarParkWidget : MonoBehaviour
 		_mapBtn.onClick.Add(new EventDelegate(this, "MapOnClickMethod"));
 		_carEndLessBtn.onClick.Add(new EventDelegate(this, "CarEndLessOnClickMethod"));
 		_gunEndLessBtn.onClick.Add(new EventDelegate(this, "GunEndLessOnClickMethod"));
+		_weaponBtn.onClick.Add(new EventDelegate(this, "WeaponOnClickMethod"));
 		_buyBtn.onClick.Add(new EventDelegate(this, "BuyOnClickMethod"));
 		_driveBtn.onClick.Add(new EventDelegate(this, "DriveOnClickMethod"));
 
@@ -145,6 +148,13 @@ public class CarParkWidget : MonoBehaviour
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
 		BeforeInGameController.Instance.FromAWidgetToBWidget(GetComponent<UIWidget>(), "UI/BeforeInGame/MapSelectWidget", true);
+	}
+
+	//武器库
+	private void WeaponOnClickMethod()
+	{
+		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
+		BeforeInGameController.Instance.FromAWidgetToBWidget(GetComponent<UIWidget>(), "UI/BeforeInGame/WeaponWidget", true);
 	}
 
 	private void CarEndLessOnClickMethod()
