@@ -19,7 +19,6 @@ public class iTween : MonoBehaviour
     string mOnUpdate, mOnComplete;
     GameObject mOnUpdateTarget, mOnCompleteTarget;
     object mOnCompleteParams;
-    bool mUpdateMissingReported;
     int mFrames;
 
     // Key/value pairs: Hash("from", 0, "to", 1, ...).
@@ -92,17 +91,13 @@ public class iTween : MonoBehaviour
             object value = mFrom is Vector3 || mTo is Vector3
                 ? (object)Vector3.Lerp(AsVector(mFrom), AsVector(mTo), e)
                 : Mathf.Lerp(Convert.ToSingle(mFrom), Convert.ToSingle(mTo), e);
-            if (!string.IsNullOrEmpty(mOnUpdate) && !Send(mOnUpdateTarget, mOnUpdate, value) && !mUpdateMissingReported)
-            {
-                mUpdateMissingReported = true;
-                Debug.LogError("iTween: no receiver for '" + mOnUpdate + "' on " + (mOnUpdateTarget != null ? mOnUpdateTarget.name : "null"));
-            }
+            // Callbacks go out like a message that needs no receiver: a target without the method is passed over.
+            if (!string.IsNullOrEmpty(mOnUpdate)) Send(mOnUpdateTarget, mOnUpdate, value);
         }
         if (t >= 1f)
         {
             Finish();
-            if (!mShake && !string.IsNullOrEmpty(mOnComplete) && !Send(mOnCompleteTarget, mOnComplete, mOnCompleteParams))
-                Debug.LogError("iTween: no receiver for '" + mOnComplete + "' on " + (mOnCompleteTarget != null ? mOnCompleteTarget.name : "null"));
+            if (!mShake && !string.IsNullOrEmpty(mOnComplete)) Send(mOnCompleteTarget, mOnComplete, mOnCompleteParams);
         }
     }
 
@@ -127,17 +122,15 @@ public class iTween : MonoBehaviour
     }
 
     // Calls the named method on the object's MonoBehaviours (private ones too), converting a
-    // number to the parameter's type. False when no behaviour has it.
-    static bool Send(GameObject target, string method, object arg)
+    // number to the parameter's type.
+    static void Send(GameObject target, string method, object arg)
     {
-        if (target == null) return false;
-        bool found = false;
+        if (target == null) return;
         foreach (MonoBehaviour behaviour in target.GetComponents<MonoBehaviour>())
         {
             if (behaviour == null) continue;
             MethodInfo m = EventDelegate.FindMethod(behaviour.GetType(), method);
             if (m == null) continue;
-            found = true;
             ParameterInfo[] ps = m.GetParameters();
             object[] args = new object[ps.Length];
             if (ps.Length > 0)
@@ -148,6 +141,5 @@ public class iTween : MonoBehaviour
             }
             EventDelegate.Invoke(m, behaviour, args);
         }
-        return found;
     }
 }
