@@ -4,15 +4,11 @@ using UnityEngine;
 /// 车模式控制器: created with new by GameManager (Awake, Start, Update, Destroy). Runs the car part
 /// of a level: its state machine, the player car, the car HUD, the speed timer and the goal of the part.
 /// </summary>
-public class CarModeController
+public class CarModeController : ModeController
 {
-	public GameStatusController GmStatusController;
 	public CarCurrentData CarCurrentData;
 	//本段已用的秒数 (Speed: 剩余 = UseTime - SpeedTimer)
 	public float SpeedTimer;
-
-	private GameStatusItem _statusBeforePause;
-	private float _timeScaleBeforePause = 1;
 
 	/// <summary>
 	/// No last-ten-seconds warning unless the race is running.
@@ -24,10 +20,7 @@ public class CarModeController
 
 	public void Awake()
 	{
-		GmStatusController = new GameStatusController();
-		GmStatusController.OnEnter_GmStatusPaused += OnEnterPaused;
-		GmStatusController.OnLeave_GmStatusPaused += OnLeavePaused;
-		GmStatusController.SetOK();
+		InitStatus();
 		// The first part of a level plays the level's early mode, a second part (after the gun) its late mode.
 		MatchLevel _match = GameManager.Instance.SelectedMatch;
 		CarCurrentData = new CarCurrentData(_match.PlayType == eMatchLevelPlayType.EarlyGun ? _match.LatePlayMode : _match.EarlyPlayMode);
@@ -119,70 +112,16 @@ public class CarModeController
 	}
 	#endregion
 
-	/// <summary>
-	/// A repeat while already dead is ignored, so one death opens one revive offer.
-	/// </summary>
-	public void HeroDie(ePlayerDeadReasonType _Reason)
+	protected override void TweenHud(bool _IsShow)
 	{
-		if (GmStatusController.GetCurrentState() == eGameStatus.HeroDie)
-			return;
-		SetStatus(eGameStatus.HeroDie);
+		if (_IsShow)
+			GameUIController.Instance.CarUI.ShowUITweenMethod();
+		else
+			GameUIController.Instance.CarUI.HideUITweenMethod();
+	}
+
+	protected override void StopControl()
+	{
 		CarCurrentData.CarController.enabled = false;
-		GameManager.Instance.StatementGameDataMethod(false, _Reason);
-	}
-
-	public void UseReliveProp()
-	{
-		SetStatus(eGameStatus.Gaming);
-		GameUIController.Instance.ShowUI();
-	}
-
-	/// <summary>
-	/// true freezes the part once the level is over (no timers, no damage).
-	/// </summary>
-	public void SetGameIsPause(bool _IsPause)
-	{
-		SetStatus(_IsPause ? eGameStatus.Over : eGameStatus.Gaming);
-	}
-
-	public void PauseGame()
-	{
-		if (GmStatusController.GetCurrentState() == eGameStatus.Paused)
-			return;
-		_statusBeforePause = GmStatusController.CurrentStatus;
-		SetStatus(eGameStatus.Paused);
-		GameUIController.Instance.CarUI.HideUITweenMethod();
-	}
-
-	public void ContinueGame()
-	{
-		if (GmStatusController.GetCurrentState() != eGameStatus.Paused)
-			return;
-		GmStatusController.ChangeGameStatus(_statusBeforePause);
-		GameUIController.Instance.CarUI.ShowUITweenMethod();
-	}
-
-	public void UsePropMethodByPlayer(PropEntity _Prop)
-	{
-		_Prop.Count--;
-		_Prop.UseProp();
-		GameUIController.Instance.UpdatePropNum();
-	}
-
-	private void SetStatus(eGameStatus _Status)
-	{
-		GmStatusController.ChangeGameStatus(System.Array.Find(GmStatusController.GmStatusItem, s => s.StatusType == _Status));
-	}
-
-	// A pause stops game time; leaving it restores the scale it had.
-	private void OnEnterPaused(object _Sender, GameStatusItem _From)
-	{
-		_timeScaleBeforePause = Time.timeScale;
-		Time.timeScale = 0;
-	}
-
-	private void OnLeavePaused(object _Sender, GameStatusItem _To)
-	{
-		Time.timeScale = _timeScaleBeforePause;
 	}
 }

@@ -5,21 +5,15 @@ using System.Collections.Generic;
 /// 枪模式控制器: created with new by GameManager (Awake, Start, Update, Destroy). Runs the gun part
 /// of a level: its state machine, the gun, the gun HUD, the survive timer and the goal of the part.
 /// </summary>
-public class GunModeController
+public class GunModeController : ModeController
 {
-	public GameStatusController GmStatusController;
 	public GunCurrentData GunCurrentData;
 
 	private GunController _gunController;
-	private GameStatusItem _statusBeforePause;
-	private float _timeScaleBeforePause = 1;
 
 	public void Awake()
 	{
-		GmStatusController = new GameStatusController();
-		GmStatusController.OnEnter_GmStatusPaused += OnEnterPaused;
-		GmStatusController.OnLeave_GmStatusPaused += OnLeavePaused;
-		GmStatusController.SetOK();
+		InitStatus();
 		// The first part of a level plays the level's early mode, a second part its late mode.
 		MatchLevel _match = GameManager.Instance.SelectedMatch;
 		bool _isFirstPart = _match.PlayType == eMatchLevelPlayType.EarlyGun || _match.PlayType == eMatchLevelPlayType.OnlyGun;
@@ -109,62 +103,12 @@ public class GunModeController
 	#endregion
 
 	/// <summary>
-	/// A repeat while already dead is ignored, so one death opens one revive offer.
-	/// </summary>
-	public void HeroDie(ePlayerDeadReasonType _Reason)
-	{
-		if (GmStatusController.GetCurrentState() == eGameStatus.HeroDie)
-			return;
-		SetStatus(eGameStatus.HeroDie);
-		GunController.Instance.enabled = false;
-		GameManager.Instance.StatementGameDataMethod(false, _Reason);
-	}
-
-	public void UseReliveProp()
-	{
-		SetStatus(eGameStatus.Gaming);
-		GameUIController.Instance.ShowUI();
-	}
-
-	/// <summary>
 	/// 周围的僵尸全部消灭 (revive): every NPC carries an NPCTopHpInfo.
 	/// </summary>
 	public void KillAllNPC()
 	{
 		foreach (NPCTopHpInfo _npc in Object.FindObjectsOfType<NPCTopHpInfo>())
 			Object.Destroy(_npc.gameObject);
-	}
-
-	/// <summary>
-	/// true freezes the part once the level is over (no timers, no damage).
-	/// </summary>
-	public void SetGameIsPause(bool _IsPause)
-	{
-		SetStatus(_IsPause ? eGameStatus.Over : eGameStatus.Gaming);
-	}
-
-	public void PauseGame()
-	{
-		if (GmStatusController.GetCurrentState() == eGameStatus.Paused)
-			return;
-		_statusBeforePause = GmStatusController.CurrentStatus;
-		SetStatus(eGameStatus.Paused);
-		GameUIController.Instance.GunUI.HideUITweenMethod();
-	}
-
-	public void ContinueGame()
-	{
-		if (GmStatusController.GetCurrentState() != eGameStatus.Paused)
-			return;
-		GmStatusController.ChangeGameStatus(_statusBeforePause);
-		GameUIController.Instance.GunUI.ShowUITweenMethod();
-	}
-
-	public void UsePropMethodByPlayer(PropEntity _Prop)
-	{
-		_Prop.Count--;
-		_Prop.UseProp();
-		GameUIController.Instance.UpdatePropNum();
 	}
 
 	#region 换枪
@@ -191,20 +135,16 @@ public class GunModeController
 	}
 	#endregion
 
-	private void SetStatus(eGameStatus _Status)
+	protected override void TweenHud(bool _IsShow)
 	{
-		GmStatusController.ChangeGameStatus(System.Array.Find(GmStatusController.GmStatusItem, s => s.StatusType == _Status));
+		if (_IsShow)
+			GameUIController.Instance.GunUI.ShowUITweenMethod();
+		else
+			GameUIController.Instance.GunUI.HideUITweenMethod();
 	}
 
-	// A pause stops game time; leaving it restores the scale it had (a prop may have slowed it).
-	private void OnEnterPaused(object _Sender, GameStatusItem _From)
+	protected override void StopControl()
 	{
-		_timeScaleBeforePause = Time.timeScale;
-		Time.timeScale = 0;
-	}
-
-	private void OnLeavePaused(object _Sender, GameStatusItem _To)
-	{
-		Time.timeScale = _timeScaleBeforePause;
+		GunController.Instance.enabled = false;
 	}
 }
