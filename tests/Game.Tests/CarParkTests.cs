@@ -13,8 +13,6 @@ public class CarParkTests
         Host.Wait(1);
     }
 
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     private static void BuySelected(string car)
     {
         Assert.True(Host.Click("CarList/Grid/" + car));
@@ -29,7 +27,7 @@ public class CarParkTests
     {
         OpenCarPark();
         Assert.NotNull(CarParkWidget.Instance);
-        Assert.Equal("Lv1", Text("CarList/Grid/JMM_A_03/LevelLabel"));
+        Assert.Equal("Lv1", TestHost.Text("CarList/Grid/JMM_A_03/LevelLabel"));
         Assert.True(TestHost.Find("CarList/Grid/JMM_A_03/CurrentSprite") != null);
         Assert.Empty(EngineHost.Errors);
     }
@@ -41,8 +39,8 @@ public class CarParkTests
         HeroEntity.Instance.GoldCoin = 10000;
         BuySelected("JMM_A_04");
         Assert.Equal(4000, HeroEntity.Instance.GoldCoin);
-        Assert.Equal("4000", Text("GoldCoinSprite/GoldCoinNumLabel"));
-        Assert.Equal("Lv1", Text("CarList/Grid/JMM_A_04/LevelLabel"));
+        Assert.Equal("4000", TestHost.Text("GoldCoinSprite/GoldCoinNumLabel"));
+        Assert.Equal("Lv1", TestHost.Text("CarList/Grid/JMM_A_04/LevelLabel"));
         Assert.True(TestHost.Find("CarList/DriveBtn").GetComponent<UIButton>().isEnabled);
         Assert.Null(TestHost.Find("SureBuyPanel"));
     }
@@ -55,7 +53,7 @@ public class CarParkTests
         BuySelected("JMM_A_01");
         Assert.Equal(gold, HeroEntity.Instance.GoldCoin);
         Assert.False(HeroEntity.Instance.MyCarList.Find(c => c.ResName == "JMM_A_01").IsPlayerGeted);
-        Assert.Equal("Not owned", Text("CarList/Grid/JMM_A_01/LevelLabel"));
+        Assert.Equal("Not owned", TestHost.Text("CarList/Grid/JMM_A_01/LevelLabel"));
         Assert.NotNull(TestHost.Find("IsInRechargePanel"));
     }
 

@@ -4,17 +4,11 @@ using Xunit;
 /// <summary>The end of a level: death and the revive offer, giving up, passing, the results and the way back.</summary>
 public class LevelEndTests
 {
-    // A level started the way prop selection does (see LevelTests).
+    // A first run that starts a level the way prop selection does.
     private static void StartLevel(int level = 1, eMatchLevelType type = eMatchLevelType.Normal)
     {
         TestHost.Fresh("BeforeInGameView");
-        EngineHost.Errors.Clear();
-        GameManager gm = GameManager.Instance;
-        gm.SelectedMatchLevel = level;
-        gm.SelectedMatchLevelType = type;
-        gm.SelectedMatch = type == eMatchLevelType.Normal ? GameSingleton.Instance.dicNormalMatchChapter[level] : GameSingleton.Instance.dicGunEndLessMatchChaper[level];
-        gm.StartMatchLevel(gm.SelectedMatchLevel, gm.SelectedMatchLevelType, gm.SelectedMatch);
-        Host.Wait(0.5f);
+        TestHost.StartLevel(level, type);
     }
 
     private static void Die()
@@ -25,8 +19,6 @@ public class LevelEndTests
 
     private static int Count<T>() where T : Object { return Object.FindObjectsOfType<T>().Length; }
 
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     [Fact]
     public void ALethalHitOpensTheReviveOfferOnce()
     {
@@ -36,7 +28,7 @@ public class LevelEndTests
         Host.Wait(0.1f);
         Assert.Equal(0, GameManager.Instance.CurrentHp);
         Assert.Equal(1, Count<ReliveLifePanel>());
-        Assert.Equal("2000", Text("ReliveLifePanel/Bg/PriceLabel"));
+        Assert.Equal("2000", TestHost.Text("ReliveLifePanel/Bg/PriceLabel"));
         Assert.Empty(EngineHost.Errors);
     }
 
@@ -52,7 +44,7 @@ public class LevelEndTests
         Assert.Equal(eGameStatus.Gaming, GameManager.Instance.GunModeCtrl.GmStatusController.GetCurrentState());
         Assert.True(GunController.Instance.enabled);
         GameManager.Instance.MinusHp(30);
-        Assert.Equal("70/100", Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        Assert.Equal("70/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
     }
 
     [Fact]
@@ -65,7 +57,7 @@ public class LevelEndTests
         Assert.NotNull(ReliveLifePanel.Instance);
         Assert.Equal(0, GameManager.Instance.CurrentHp);
         Assert.Equal(1999, HeroEntity.Instance.GoldCoin);
-        Assert.Equal("You don't have enough coins, please recharge", Text("InfoMessages/Info"));
+        Assert.Equal("You don't have enough coins, please recharge", TestHost.Text("InfoMessages/Info"));
     }
 
     [Fact]
@@ -80,7 +72,7 @@ public class LevelEndTests
         Assert.NotNull(TestHost.Find("NewGameNotePanel/AgainBtn"));
         Assert.Null(TestHost.Find("NewGameNotePanel/NextLevelBtn"));
         Assert.Null(TestHost.Find("NewGameNotePanel/StarIcon"));
-        Assert.Equal("3000", Text("NewGameNotePanel/PlayerScoreLabel/Label"));
+        Assert.Equal("3000", TestHost.Text("NewGameNotePanel/PlayerScoreLabel/Label"));
         Assert.False(HeroEntity.Instance.GetHeroMatchInfoByMatchLevel(2, eMatchLevelType.Normal).IsOpenLock);
         Assert.Empty(EngineHost.Errors);
     }
@@ -100,9 +92,9 @@ public class LevelEndTests
         Assert.Equal("末日UI-胜败-06勋章SSS", TestHost.Find("NewGameNotePanel/StarIcon").GetComponent<UISprite>().spriteName);
         Assert.Equal(3000 + 1160 + 1500, HeroEntity.Instance.GoldCoin);
         Host.Wait(3);
-        Assert.Equal("11600", Text("NewGameNotePanel/PlayerScoreLabel/Label"));
-        Assert.Equal("10", Text("NewGameNotePanel/KillNPCLabel/Label"));
-        Assert.Equal("2660", Text("NewGameNotePanel/GetGoldLabel/Label"));
+        Assert.Equal("11600", TestHost.Text("NewGameNotePanel/PlayerScoreLabel/Label"));
+        Assert.Equal("10", TestHost.Text("NewGameNotePanel/KillNPCLabel/Label"));
+        Assert.Equal("2660", TestHost.Text("NewGameNotePanel/GetGoldLabel/Label"));
         Assert.Null(TestHost.Find("NewGameNotePanel/AgainBtn"));
         Assert.Empty(EngineHost.Errors);
 

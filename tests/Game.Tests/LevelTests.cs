@@ -3,30 +3,16 @@ using Xunit;
 
 public class LevelTests
 {
-    // Starts level 1 the way prop selection does: the selection is set on GameManager, then StartMatchLevel.
-    private static void StartLevel1()
-    {
-        EngineHost.Errors.Clear(); // what the menu scene logged is not the level's
-        GameManager gm = GameManager.Instance;
-        gm.SelectedMatchLevel = 1;
-        gm.SelectedMatchLevelType = eMatchLevelType.Normal;
-        gm.SelectedMatch = GameSingleton.Instance.dicNormalMatchChapter[1];
-        gm.StartMatchLevel(gm.SelectedMatchLevel, gm.SelectedMatchLevelType, gm.SelectedMatch);
-        Host.Wait(0.5f);
-    }
-
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     [Fact]
     public void Level1LoadsItsSceneAndShowsTheGunHud()
     {
         TestHost.Fresh("BeforeInGameView");
-        StartLevel1();
+        TestHost.StartLevel();
         Assert.Equal(GameSingleton.Instance.dicNormalMatchChapter[1].SceneName, Application.loadedLevelName);
-        Assert.Equal("0/10", Text("GunModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNumLabel"));
-        Assert.Equal("100/100", Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
-        Assert.Equal("12", Text("GunModelWidget/BottomWidget/BulletNumLabel"));
-        Assert.Equal("+60", Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
+        Assert.Equal("0/10", TestHost.Text("GunModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNumLabel"));
+        Assert.Equal("100/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        Assert.Equal("12", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+        Assert.Equal("+60", TestHost.Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
         Assert.Null(TestHost.Find("CarModelWidget"));
         Assert.Empty(EngineHost.Errors);
     }
@@ -38,21 +24,21 @@ public class LevelTests
         PropEntity armour = HeroEntity.Instance.GetPropEntity("ResName3");
         armour.Count = 1;
         HeroEntity.Instance.MySelectPropDic.Add(armour.ePropName, armour);
-        StartLevel1();
+        TestHost.StartLevel();
         Assert.Equal(0, armour.Count);
         GameManager.Instance.MinusHp(30);
-        Assert.Equal("70/100", Text("GunModelWidget/TopWidget/HpPropSilderWidget/FontSlider/Label"));
-        Assert.Equal("100/100", Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        Assert.Equal("70/100", TestHost.Text("GunModelWidget/TopWidget/HpPropSilderWidget/FontSlider/Label"));
+        Assert.Equal("100/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
         GameManager.Instance.MinusHp(90);
-        Assert.Equal("80/100", Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
-        Assert.Equal("0/100", Text("GunModelWidget/TopWidget/HpPropSilderWidget/FontSlider/Label"));
+        Assert.Equal("80/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        Assert.Equal("0/100", TestHost.Text("GunModelWidget/TopWidget/HpPropSilderWidget/FontSlider/Label"));
     }
 
     [Fact]
     public void PauseThenContinueThenBackToTheMenus()
     {
         TestHost.Fresh("BeforeInGameView");
-        StartLevel1();
+        TestHost.StartLevel();
         Host.Click("GunModelWidget/TopWidget/PauseBtn");
         Assert.NotNull(PauseGamePanel.Instance);
         Assert.Equal(0, Time.timeScale);
@@ -75,9 +61,9 @@ public class LevelTests
         TestHost.Fresh("BeforeInGameView");
         PropEntity adrenalin = HeroEntity.Instance.GetPropEntity("ResName2");
         adrenalin.Count = 1;
-        StartLevel1();
+        TestHost.StartLevel();
         Host.Click("GunModelWidget/BottomWidget/Prop2Bg");
-        Assert.Equal("0", Text("GunModelWidget/BottomWidget/Prop2Bg/Num"));
+        Assert.Equal("0", TestHost.Text("GunModelWidget/BottomWidget/Prop2Bg/Num"));
         Assert.Equal(0.5f, Time.timeScale);
         Host.Wait(1f);
         Assert.True(TestHost.Find("Prop2Bg/Sprite/CDCool").GetComponent<UISprite>().fillAmount < 1);
@@ -88,12 +74,12 @@ public class LevelTests
         Host.Click("GunModelWidget/BottomWidget/Prop2Bg");
         Assert.Equal(1, adrenalin.Count);
         Assert.Equal(gold - adrenalin.GoldCoinPrice, HeroEntity.Instance.GoldCoin);
-        Assert.StartsWith("-" + adrenalin.GoldCoinPrice + "Coin", Text("InfoMessages/Info"));
+        Assert.StartsWith("-" + adrenalin.GoldCoinPrice + "Coin", TestHost.Text("InfoMessages/Info"));
         HeroEntity.Instance.GoldCoin = 0;
         adrenalin.Count = 0;
         Host.Click("GunModelWidget/BottomWidget/Prop2Bg");
         Assert.Equal(0, adrenalin.Count);
-        Assert.Equal("You don't have enough coins, please recharge", Text("InfoMessages/Info"));
+        Assert.Equal("You don't have enough coins, please recharge", TestHost.Text("InfoMessages/Info"));
     }
 
     [Fact]
@@ -103,29 +89,29 @@ public class LevelTests
         GunEntity mp5 = HeroEntity.Instance.MyGunList.Find(g => g.ResName == "JMC_A_02");
         mp5.IsPlayerGeted = true;
         mp5.Level = 1;
-        StartLevel1();
+        TestHost.StartLevel();
         Host.Click("GunModelWidget/BottomWidget/NextBtn");
         Assert.Same(mp5, HeroEntity.Instance.CurrentGun);
         Assert.Equal(mp5.SpriteName, TestHost.Find("BottomWidget/ChangeGunBtn").GetComponent<UISprite>().spriteName);
-        Assert.Equal("20", Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+        Assert.Equal("20", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
 
         GunController.Instance.GunCurrentBulletNum = 5;
         Host.Click("GunModelWidget/BottomWidget/ChangeGunBtn");
-        Assert.Equal("20", Text("GunModelWidget/BottomWidget/BulletNumLabel"));
-        Assert.Equal("+45", Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
+        Assert.Equal("20", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+        Assert.Equal("+45", TestHost.Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
     }
 
     [Fact]
     public void TheEarlyGoalChangesToTheCarWhoseSpeedTimeRunsOut()
     {
         TestHost.Fresh("BeforeInGameView");
-        StartLevel1();
+        TestHost.StartLevel();
         GunController.Instance.KillNPCNum = 10;
         Host.Wait(3.5f);
         Assert.NotNull(TestHost.Find("GunModelWidget"));
         Host.Wait(1f);
         Assert.Null(TestHost.Find("GunModelWidget"));
-        Assert.Equal("Time left:", Text("CarModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNeedDesLabel"));
+        Assert.Equal("Time left:", TestHost.Text("CarModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNeedDesLabel"));
         Assert.Equal(eMatchPlayMode.Speed, GameManager.Instance.CarModeCtrl.CarCurrentData.PlayMode);
 
         Host.Wait(41f);

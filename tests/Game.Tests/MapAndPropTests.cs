@@ -21,8 +21,6 @@ public class MapAndPropTests
         Host.Wait(0.5f);
     }
 
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     [Fact]
     public void TheMapOpensLevelOneOnlyAndMarksItAndBackGoesToTheCarPark()
     {
@@ -32,7 +30,7 @@ public class MapAndPropTests
         Assert.NotNull(TestHost.Find("Level1/MathchLevel/MapCurrentNormalMaxLevel"));
         Assert.False(Host.Click("Scroll View/Level2"));
         Assert.Null(TestHost.Find("GoldStarIcon"));
-        Assert.Equal("Rookie Mercenary", Text("BottomWidget/ThreeLabel"));
+        Assert.Equal("Rookie Mercenary", TestHost.Text("BottomWidget/ThreeLabel"));
 
         Assert.True(Host.Click("MapSelectBackButton"));
         Host.Wait(0.5f);
@@ -50,7 +48,7 @@ public class MapAndPropTests
         BeforeInGameController.Instance.ShowBWidget("UI/BeforeInGame/MapSelectWidget", true);
         Host.Wait(1);
         Assert.NotNull(TestHost.Find("TopWidget/GoldStarIcon"));
-        Assert.Equal("3", Text("TopWidget/GoldStarNumLabel"));
+        Assert.Equal("3", TestHost.Text("TopWidget/GoldStarNumLabel"));
     }
 
     [Fact]
@@ -58,7 +56,7 @@ public class MapAndPropTests
     {
         OpenLevelOne();
         Assert.Equal(1, GameManager.Instance.SelectedMatchLevel);
-        string goals = Text("RightWidget/TaskDesLabel");
+        string goals = TestHost.Text("RightWidget/TaskDesLabel");
         Assert.Contains("Kill: 10zombies", goals);
         Assert.Contains("Reach the destination in 40seconds", goals);
         PropItem[] items = TestHost.Find("PropScrollView/Grid").GetComponentsInChildren<PropItem>();
@@ -115,7 +113,7 @@ public class MapAndPropTests
         Assert.True(Host.Click("GunEndLessBtn"));
         Host.Wait(0.5f);
         Assert.Equal(eMatchLevelType.GunEndLess, GameManager.Instance.SelectedMatchLevelType);
-        Assert.StartsWith("Try to destroy", Text("RightWidget/TaskDesLabel"));
+        Assert.StartsWith("Try to destroy", TestHost.Text("RightWidget/TaskDesLabel"));
         Host.Click("PropSelectBackButton");
         Host.Wait(0.5f);
         Assert.NotNull(CarParkWidget.Instance);
@@ -138,7 +136,7 @@ public class MapAndPropTests
         GameManager.Instance.BackToPropSelectMenu(1, eMatchLevelType.Normal);
         Host.Wait(0.5f);
         Assert.NotNull(PropSelectWidget.Instance);
-        Assert.Contains("Kill: 10zombies", Text("RightWidget/TaskDesLabel"));
+        Assert.Contains("Kill: 10zombies", TestHost.Text("RightWidget/TaskDesLabel"));
         Assert.False(GameManager.Instance.IsShowPropSelectWidget);
 
         GameManager.Instance.BackToMapSelectMenu();

@@ -3,8 +3,6 @@ using Xunit;
 
 public class MenuTests
 {
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     private static bool MusicOn() { return BeforeInGameController.Instance.GetComponent<AudioSource>().isPlaying; }
 
     [Fact]
@@ -14,17 +12,17 @@ public class MenuTests
         Host.Wait(8f);
         Assert.Equal("BeforeInGameView", Application.loadedLevelName);
         Assert.NotNull(TestHost.Find("UI Root/HomePageWidget"));
-        Assert.Equal(HeroEntity.Instance.CopperCoin.ToString(), Text("TopWidget/CopperCoinSprite/CopperCoinNumLabel"));
-        Assert.Equal(HeroEntity.Instance.GoldCoin.ToString(), Text("TopWidget/GoldCoinSprite/GoldCoinNumLabel"));
-        Assert.Equal(HeroEntity.Instance.Diamond.ToString(), Text("TopWidget/DiammondSprite/DiammondNumLabel"));
-        Assert.Equal("0", Text("TopWidget/GoldMedalSprite/GoldMedalNumLabel"));
+        Assert.Equal(HeroEntity.Instance.CopperCoin.ToString(), TestHost.Text("TopWidget/CopperCoinSprite/CopperCoinNumLabel"));
+        Assert.Equal(HeroEntity.Instance.GoldCoin.ToString(), TestHost.Text("TopWidget/GoldCoinSprite/GoldCoinNumLabel"));
+        Assert.Equal(HeroEntity.Instance.Diamond.ToString(), TestHost.Text("TopWidget/DiammondSprite/DiammondNumLabel"));
+        Assert.Equal("0", TestHost.Text("TopWidget/GoldMedalSprite/GoldMedalNumLabel"));
         Assert.Equal(HeroEntity.Instance.HeadPic, TestHost.Find("TopWidget/PlayerFileButton").GetComponent<UISprite>().spriteName);
         Assert.True(MusicOn());
         Assert.NotEmpty(GameSingleton.Instance.ScenesDic);
 
         // A change of the hero's money shows at once.
         PaySingleton.Instance.GetGold(250);
-        Assert.Equal(HeroEntity.Instance.GoldCoin.ToString(), Text("TopWidget/GoldCoinSprite/GoldCoinNumLabel"));
+        Assert.Equal(HeroEntity.Instance.GoldCoin.ToString(), TestHost.Text("TopWidget/GoldCoinSprite/GoldCoinNumLabel"));
         Assert.Empty(EngineHost.Errors);
     }
 

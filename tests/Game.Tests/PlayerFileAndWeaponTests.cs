@@ -4,8 +4,6 @@ using Xunit;
 /// <summary>The player file (top bar's head button) and the weapon screen (from the car park).</summary>
 public class PlayerFileAndWeaponTests
 {
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     private static string TopBarIcon() { return TestHost.Find("TopWidget/PlayerFileButton").GetComponent<UISprite>().spriteName; }
 
     private static int ArmedItems() { return TestHost.Find("ArmedWidget/Scroll View/Grid").transform.childCount; }
@@ -42,10 +40,10 @@ public class PlayerFileAndWeaponTests
     public void ThePlayerFileListsTheOwnedGunAndCarAndClosesBackToTheMenus()
     {
         OpenPlayerFile();
-        Assert.Equal(HeroEntity.Instance.OtherName, Text("PlayerFileWidget/OtherNameLabel"));
-        Assert.Equal("Lv1", Text("PlayerFileWidget/LevelLabel"));
+        Assert.Equal(HeroEntity.Instance.OtherName, TestHost.Text("PlayerFileWidget/OtherNameLabel"));
+        Assert.Equal("Lv1", TestHost.Text("PlayerFileWidget/LevelLabel"));
         Assert.Equal(2, ArmedItems());
-        Assert.Equal("Discarded Truck", Text("Grid/ArmedItem/NameLabel"));
+        Assert.Equal("Discarded Truck", TestHost.Text("Grid/ArmedItem/NameLabel"));
         Assert.True(Host.Click("PlayerFileWidget/CloseBtn"));
         Assert.Null(TestHost.Find("PlayerFileWidget"));
         Assert.NotNull(TestHost.Find("HomePageWidget"));
@@ -79,11 +77,11 @@ public class PlayerFileAndWeaponTests
     {
         OpenWeapons(3000);
         Assert.Equal(GameSingleton.Instance.dicGunEntity.Count, TestHost.Find("Scroll View/Grid").transform.childCount);
-        Assert.Equal("USP", Text("GunInfo/NameLabel"));
+        Assert.Equal("USP", TestHost.Text("GunInfo/NameLabel"));
         Assert.True(Host.Click("Grid/JMC_A_02"));
-        Assert.Equal("MP5", Text("GunInfo/NameLabel"));
-        Assert.Equal("Not owned", Text("GunInfo/LevelLabel"));
-        Assert.Equal("Buy 3500", Text("GunInfo/BuyBtn/Label"));
+        Assert.Equal("MP5", TestHost.Text("GunInfo/NameLabel"));
+        Assert.Equal("Not owned", TestHost.Text("GunInfo/LevelLabel"));
+        Assert.Equal("Buy 3500", TestHost.Text("GunInfo/BuyBtn/Label"));
         Host.Wait(4);
         Assert.Equal(TestHost.Find("GunPath/JMC_A_02/Point2").transform.position, Camera.main.transform.position);
 
@@ -99,7 +97,7 @@ public class PlayerFileAndWeaponTests
         OpenWeapons(5000);
         Buy("JMC_A_02");
         Assert.Equal(1500, HeroEntity.Instance.GoldCoin);
-        Assert.Equal("Lv1", Text("GunInfo/LevelLabel"));
+        Assert.Equal("Lv1", TestHost.Text("GunInfo/LevelLabel"));
         Assert.NotNull(TestHost.Find("GunAddLevelEffect/JMC_A_02"));
         Host.Wait(2);
         Assert.Null(TestHost.Find("GunAddLevelEffect/JMC_A_02"));
@@ -117,7 +115,7 @@ public class PlayerFileAndWeaponTests
         OpenWeapons(3000);
         Buy("JMC_A_02");
         Assert.Equal(3000, HeroEntity.Instance.GoldCoin);
-        Assert.Equal("Not owned", Text("GunInfo/LevelLabel"));
+        Assert.Equal("Not owned", TestHost.Text("GunInfo/LevelLabel"));
         Assert.False(TestHost.Find("GunInfo/UseBtn").GetComponent<UIButton>().isEnabled);
         Assert.NotNull(TestHost.Find("IsInRechargePanel"));
     }
@@ -130,7 +128,7 @@ public class PlayerFileAndWeaponTests
         Assert.Null(TestHost.Find("GameObject-Gun/JMC_A_01/Hanger/Hanger"));
         Buy("JMC_A_01");
         Assert.Equal(5, HeroEntity.Instance.CurrentGun.Level);
-        Assert.Equal("Max level", Text("GunInfo/BuyBtn/Label"));
+        Assert.Equal("Max level", TestHost.Text("GunInfo/BuyBtn/Label"));
         Assert.NotNull(TestHost.Find("GameObject-Gun/JMC_A_01/Hanger/Hanger"));
     }
 }

@@ -5,8 +5,6 @@ using Xunit;
 /// <summary>The shop: props, recharge, gift packs, the lottery, and its popups.</summary>
 public class ShopTests
 {
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     private static void OpenShop(string button)
     {
         TestHost.Fresh("BeforeInGameView");
@@ -33,8 +31,8 @@ public class ShopTests
 
         Assert.True(Host.Click("Page1/Prop1/BuyBtn"));
         Assert.Equal(1, bomb.Count);
-        Assert.Equal("x1", Text("Page1/Prop1/NumLabel"));
-        Assert.Equal((gold - bomb.GoldCoinPrice).ToString(), Text("GoldCoinNumLabel"));
+        Assert.Equal("x1", TestHost.Text("Page1/Prop1/NumLabel"));
+        Assert.Equal((gold - bomb.GoldCoinPrice).ToString(), TestHost.Text("GoldCoinNumLabel"));
 
         HeroEntity.Instance.GoldCoin = 0;
         Assert.True(Host.Click("Page1/Prop1/BuyBtn"));
@@ -58,10 +56,10 @@ public class ShopTests
 
         Confirm("GoldItem1");
         Assert.Equal(90, hero.Diamond);
-        Assert.Equal("4000", Text("GoldCoinNumLabel"));
+        Assert.Equal("4000", TestHost.Text("GoldCoinNumLabel"));
         Confirm("CopperItem1");
         Assert.Equal(80, hero.Diamond);
-        Assert.Equal("3000", Text("CopperCoinNumLabel"));
+        Assert.Equal("3000", TestHost.Text("CopperCoinNumLabel"));
         Confirm("DiammonItem1");
         Assert.Equal(80, hero.Diamond);
         Assert.Contains("Payment was not completed", Host.Show());
@@ -113,7 +111,7 @@ public class ShopTests
         // The shop's buttons take no tap while the draw runs.
         Assert.False(Host.Click("ShopBackButton"));
         Host.Wait(3);
-        Assert.Contains(prize.LotteryGoodName, Text("ShowGetSomeGoPanel/ShowMessageLabel"));
+        Assert.Contains(prize.LotteryGoodName, TestHost.Text("ShowGetSomeGoPanel/ShowMessageLabel"));
         Assert.True(Host.Click("ShowGetSomeGoPanel/SureBtn"));
         Assert.True(Host.Click("ShopBackButton"));
     }
@@ -132,7 +130,7 @@ public class ShopTests
         TestHost.Fresh("BeforeInGameView");
         int got = 0;
         RMBToGoldSureWindow.ShowRMBToGoldSureWindow(6, 1000, (rmb, gold) => got += gold);
-        Assert.Contains("Buy 1000 Gold", Text("RMBToGoldSureWindow/One"));
+        Assert.Contains("Buy 1000 Gold", TestHost.Text("RMBToGoldSureWindow/One"));
         Assert.True(Host.Click("RMBToGoldSureWindow/YesBtn"));
         Assert.Equal(1000, got);
         Assert.Null(TestHost.Find("RMBToGoldSureWindow"));

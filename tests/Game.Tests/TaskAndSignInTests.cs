@@ -7,8 +7,6 @@ using Xunit;
 /// <summary>The task window and the daily sign-in, both reached from the car park.</summary>
 public class TaskAndSignInTests
 {
-    private static string Text(string path) { return TestHost.Find(path).GetComponent<UILabel>().text; }
-
     private static void OpenTasks(bool fresh = true)
     {
         if (fresh) TestHost.Fresh("BeforeInGameView"); else TestHost.Restart("BeforeInGameView");
@@ -66,7 +64,7 @@ public class TaskAndSignInTests
         TaskEntity task = Rows()[0].MyTaskEntity;
         Assert.False(ClaimRow("Rookie Mercenary"));
         Assert.Equal(4000, HeroEntity.Instance.GoldCoin);
-        Assert.Equal("4000", Text("GoldCoinSprite/GoldCoinNumLabel"));
+        Assert.Equal("4000", TestHost.Text("GoldCoinSprite/GoldCoinNumLabel"));
         Assert.False(TaskSingleton.Instance.GetRewardTask(task));
         // A task whose counter is not reached pays nothing and stays.
         Assert.True(ClaimRow("CollectorⅠ"));
@@ -95,10 +93,10 @@ public class TaskAndSignInTests
     public void TheSignInClaimsTodaysRewardOnceAndANewDayAllowsTheNext()
     {
         OpenSignIn();
-        Assert.Equal("Day1", Text("SingedInItem1/DayLabel"));
+        Assert.Equal("Day1", TestHost.Text("SingedInItem1/DayLabel"));
         Assert.True(Host.Click("SignedInSpriteBg/SingedInItem1"));
         Assert.Equal(3500, HeroEntity.Instance.GoldCoin);
-        Assert.Equal("3500", Text("GoldCoinSprite/GoldCoinNumLabel"));
+        Assert.Equal("3500", TestHost.Text("GoldCoinSprite/GoldCoinNumLabel"));
         Assert.Equal(1, HeroEntity.Instance.SignINCount);
         // The same day, even after a restart, a second claim is refused.
         Assert.False(Host.Click("SignedInSpriteBg/SingedInItem1"));
@@ -110,7 +108,7 @@ public class TaskAndSignInTests
         MoveSignInDate(-1);
         Assert.True(Host.Click("Bg/SignInBtn"));
         Host.Wait(0.5f);
-        Assert.Equal("Day2", Text("SingedInItem1/DayLabel"));
+        Assert.Equal("Day2", TestHost.Text("SingedInItem1/DayLabel"));
         Assert.True(Host.Click("SignedInSpriteBg/SingedInItem1"));
         Assert.Equal(3, HeroEntity.Instance.MyPropList.Find(p => p.ePropName == ePropName.eTimerBoom).Count);
         Assert.Equal(2, HeroEntity.Instance.SignINCount);
@@ -129,7 +127,7 @@ public class TaskAndSignInTests
         Assert.True(newWeek);
         Assert.True(Host.Click("Bg/SignInBtn"));
         Host.Wait(0.5f);
-        Assert.Equal("Day1", Text("SingedInItem1/DayLabel"));
+        Assert.Equal("Day1", TestHost.Text("SingedInItem1/DayLabel"));
         Assert.True(Host.Click("SignedInSpriteBg/SingedInItem1"));
         Assert.Equal(3500, HeroEntity.Instance.GoldCoin);
     }

@@ -21,4 +21,18 @@ public static class TestHost
     public static void Restart(string scene = "GameLogo") { Host.Start(_prefs, scene); }
 
     public static GameObject Find(string path) { return Host.Find(path); }
+
+    public static string Text(string path) { return Host.Find(path).GetComponent<UILabel>().text; }
+
+    /// <summary>Starts a level the way prop selection does: the selection is set on GameManager, then StartMatchLevel.</summary>
+    public static void StartLevel(int level = 1, eMatchLevelType type = eMatchLevelType.Normal)
+    {
+        EngineHost.Errors.Clear(); // what the menu scene logged is not the level's
+        GameManager gm = GameManager.Instance;
+        gm.SelectedMatchLevel = level;
+        gm.SelectedMatchLevelType = type;
+        gm.SelectedMatch = type == eMatchLevelType.Normal ? GameSingleton.Instance.dicNormalMatchChapter[level] : GameSingleton.Instance.dicGunEndLessMatchChaper[level];
+        gm.StartMatchLevel(gm.SelectedMatchLevel, gm.SelectedMatchLevelType, gm.SelectedMatch);
+        Host.Wait(0.5f);
+    }
 }
