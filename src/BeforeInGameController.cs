@@ -4,7 +4,7 @@ using UnityEngine;
 /// 菜单场景控制器: the root of scene BeforeInGameView. Builds the menu UI root (as GameUIController does
 /// in a level), the top bar and the home page, and opens, swaps and closes the menu views.
 /// </summary>
-public partial class BeforeInGameController : MonoBehaviour
+public class BeforeInGameController : MonoBehaviour
 {
     public static BeforeInGameController Instance;
 
@@ -177,9 +177,21 @@ public partial class BeforeInGameController : MonoBehaviour
         }
     }
 
-    //商店参数: written in BeforeInGameController.Shop.cs, which joins the build with ShopWidget
-    partial void SetShopArgs(GameObject Shop, ShopTypeAboutUI ShopType, eDiammonOrGoldLimit LimitReson);
+    //商店参数: the shop reads both before its Start
+    private void SetShopArgs(GameObject Shop, ShopTypeAboutUI ShopType, eDiammonOrGoldLimit LimitReson)
+    {
+        ShopWidget _shop = Shop.GetComponent<ShopWidget>();
+        _shop.MyShopType = ShopType;
+        _shop.LimitReson = LimitReson;
+    }
 
-    //充值提示参数: written in BeforeInGameController.Shop.cs, which joins the build with IsInRechargePanel
-    partial void SetRechargeLimit(GameObject Panel, eDiammonOrGoldLimit LimitReson);
+    //充值提示参数
+    private void SetRechargeLimit(GameObject Panel, eDiammonOrGoldLimit LimitReson)
+    {
+        IsInRechargePanel _recharge = Panel.GetComponent<IsInRechargePanel>();
+        if (_recharge != null)
+        {
+            _recharge.LimitReson = LimitReson;
+        }
+    }
 }
