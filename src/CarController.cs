@@ -35,6 +35,27 @@ public class CarController : MonoBehaviour
 		IsAddSpeed = false;
 	}
 
+	#region 关卡世界报告的事件 (the world's scripts, not rebuilt here, call these)
+	//收集物资: counts for the goal, the results and the tasks, scores and feeds its combo
+	public void CollectGo(GameBoxEntity _Box)
+	{
+		CollectGoodsNum++;
+		GameManager.Instance.TheLevelHitGoodsNum++;
+		HeroEntity.Instance.CarModeCollectGoNum++;
+		GameManager.Instance.PlayerScore += _Box.Scores;
+		DoubleKillSingleton.Instance.AddDoubleNum(eDoubleKillType.eCollectGo);
+	}
+
+	//撞击障碍物或僵尸: counts for the goal and the results, scores and feeds its combo
+	public void HitObstacle(GameBoxEntity _Box)
+	{
+		TheLevelHitAllNum++;
+		GameManager.Instance.TheLevelHitObstacleNum++;
+		GameManager.Instance.PlayerScore += _Box.Scores;
+		DoubleKillSingleton.Instance.AddDoubleNum(eDoubleKillType.eHitObstacle);
+	}
+	#endregion
+
 	// Dead cars are disabled (CarModeController.HeroDie); a revive drives on.
 	public void BackToLife()
 	{

@@ -73,6 +73,45 @@ public class GunController : MonoBehaviour
 			_ui.NoBullet();
 	}
 
+	#region 关卡世界报告的事件 (the world's scripts, not rebuilt here, call these)
+	/// <summary>
+	/// 开一枪: one round from the magazine; an empty magazine sends the player to reload.
+	/// </summary>
+	public void Shoot()
+	{
+		if (GunCurrentBulletNum == 0)
+			return;
+		GunCurrentBulletNum--;
+		HeroEntity.Instance.GunModeUseBulletNum++;
+		GameUIController.Instance.GunUI.UpdateGunBulletNumUI();
+	}
+
+	/// <summary>
+	/// 击杀僵尸: counts for the goal, the results and the tasks, scores the zombie and feeds its combo.
+	/// </summary>
+	public void KillNPC(NPCEntity _Npc, bool _IsHitHead)
+	{
+		KillNPCNum++;
+		GameManager.Instance.TheLevelAllKillNPCCount++;
+		HeroEntity.Instance.KillNPCCount++;
+		GameManager.Instance.PlayerScore += _Npc.Scores;
+		DoubleKillSingleton.Instance.AddDoubleNum(_IsHitHead ? eDoubleKillType.eKillNPCHitHead : eDoubleKillType.eKillNPCNormal);
+	}
+
+	//击中场景中的物品 (得分)
+	public void ShootGameBox(GameBoxEntity _Box)
+	{
+		HeroEntity.Instance.GunModeShootAddScoreNum++;
+		GameManager.Instance.PlayerScore += _Box.Scores;
+	}
+
+	//救出人质
+	public void RescueNPC()
+	{
+		RescueTheNPCNumber++;
+	}
+	#endregion
+
 	// A dead hero's gun is disabled (GunModeController.HeroDie); a revive gives a full magazine.
 	public void BackToLife()
 	{

@@ -95,7 +95,9 @@ public class LevelTests
         Assert.Equal(mp5.SpriteName, TestHost.Find("BottomWidget/ChangeGunBtn").GetComponent<UISprite>().spriteName);
         Assert.Equal("20", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
 
-        GunController.Instance.GunCurrentBulletNum = 5;
+        for (int i = 0; i < 15; i++) GunController.Instance.Shoot();
+        Assert.Equal("5", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+        Assert.Equal(15, HeroEntity.Instance.GunModeUseBulletNum);
         Host.Click("GunModelWidget/BottomWidget/ChangeGunBtn");
         Assert.Equal("20", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
         Assert.Equal("+45", TestHost.Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
@@ -106,13 +108,18 @@ public class LevelTests
     {
         TestHost.Fresh("BeforeInGameView");
         TestHost.StartLevel();
-        GunController.Instance.KillNPCNum = 10;
+        NPCEntity zombie = GameSingleton.Instance.dicNPCEntity["JMS_A_01"];
+        for (int i = 0; i < 10; i++) GunController.Instance.KillNPC(zombie, i % 2 == 0);
+        Assert.Equal("5", TestHost.Text("DoubleKillGoNormalKillNPC/KillNum"));
+        Assert.Equal(10 * zombie.Scores, GameManager.Instance.PlayerScore);
         Host.Wait(3.5f);
         Assert.NotNull(TestHost.Find("GunModelWidget"));
         Host.Wait(1f);
         Assert.Null(TestHost.Find("GunModelWidget"));
         Assert.Equal("Time left:", TestHost.Text("CarModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNeedDesLabel"));
         Assert.Equal(eMatchPlayMode.Speed, GameManager.Instance.CarModeCtrl.CarCurrentData.PlayMode);
+        GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.HitObstacle(GameSingleton.Instance.dicGameBoxEntity["GameBox_BlueOilDrumObstacle"]);
+        Assert.Equal("1", TestHost.Text("DoubleKillCarKill/KillNum"));
 
         Host.Wait(41f);
         Assert.Equal(eGameType.eEnd, GameManager.Instance.GameType);
