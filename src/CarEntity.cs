@@ -26,6 +26,15 @@ public class CarEntity
 		Desc = _Desc;
 		MassLevelIndex = _MassLevelIndex;
 	}
+
+	/// <summary>
+	/// 下一级的价格: the buy price when not owned, else the next tier's upgrade cost; -1 at the top tier.
+	/// </summary>
+	public int NextLevelPrice()
+	{
+		int _next = IsPlayerGeted ? Level + 1 : 1;
+		return DicCarConfig.ContainsKey(_next) ? DicCarConfig[_next].Price : -1;
+	}
 }
 
 /// <summary>

@@ -85,12 +85,6 @@ public class CarParkWidget : MonoBehaviour
 	}
 
 	//下一级的价格; -1 = 已满级
-	private int NextPrice(CarEntity _Car)
-	{
-		int _next = _Car.IsPlayerGeted ? _Car.Level + 1 : 1;
-		return _Car.DicCarConfig.ContainsKey(_next) ? _Car.DicCarConfig[_next].Price : -1;
-	}
-
 	private void UpdateCarList()
 	{
 		foreach (KeyValuePair<CarEntity, GameObject> _kv in _carItems)
@@ -103,7 +97,7 @@ public class CarParkWidget : MonoBehaviour
 			_item.Find("SelectSprite").gameObject.SetActive(_car == _selectedCar);
 		}
 
-		int _price = NextPrice(_selectedCar);
+		int _price = _selectedCar.NextLevelPrice();
 		_carNameLabel.text = _selectedCar.Name;
 		_buyLabel.text = _price < 0 ? "Max level" : (_selectedCar.IsPlayerGeted ? "Upgrade " : "Buy ") + _price;
 		_buyBtn.isEnabled = _price >= 0;
@@ -113,7 +107,7 @@ public class CarParkWidget : MonoBehaviour
 	private void BuyOnClickMethod()
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
-		int _price = NextPrice(_selectedCar);
+		int _price = _selectedCar.NextLevelPrice();
 		if (_price < 0)
 			return;
 		BeforeInGameController.Instance.ShowBPanel("UI/BeforeInGame/SureBuyPanel", eDiammonOrGoldLimit.None);

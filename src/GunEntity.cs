@@ -31,6 +31,15 @@ public class GunEntity
 		GetWay = _GetType;
 		MassIndex = _MassIndex;
 	}
+
+	/// <summary>
+	/// 下一级的价格: the buy price when not owned, else the next tier's upgrade cost; -1 at the top tier.
+	/// </summary>
+	public int NextLevelPrice()
+	{
+		int _next = IsPlayerGeted ? Level + 1 : 1;
+		return dicGunConfig.ContainsKey(_next) ? dicGunConfig[_next].Price : -1;
+	}
 }
 
 /// <summary>

@@ -44,18 +44,15 @@ public class IndianaWidget : MonoBehaviour {
 	void StartOnClick()
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
-		HeroEntity _hero = HeroEntity.Instance;
-		if(_hero.GoldCoin < GoldCoinPrice)
+		if(PaySingleton.Instance.PayGold(GoldCoinPrice) != eLostCause.None)
 		{
 			BeforeInGameController.Instance.ShowBPanel("UI/BeforeInGame/IsInRechargePanel", eDiammonOrGoldLimit.eLackOfGold);
 			return;
 		}
-		_hero.GoldCoin -= GoldCoinPrice;
-		_hero.GoldCoinUsed += GoldCoinPrice;
 		int _roll = Random.Range(1, 101);
 		LotteryGoods _good = _goodsList.Find(g => g.MinNum <= _roll && _roll <= g.MaxNum);
 		GetLotteryGood(_good);
-		_hero.Save();
+		HeroEntity.Instance.Save();
 		TopWidget.Instance.UpdateInfo();
 		StartCoroutine(TurnToLotteryGood(_good));
 	}

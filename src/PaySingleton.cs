@@ -30,16 +30,16 @@ public class PaySingleton
 	//金币买车, 已拥有则升级
 	public eLostCause UseCoinBuyCar(CarEntity _Car)
 	{
-		int _next = _Car.IsPlayerGeted ? _Car.Level + 1 : 1;
-		if (!_Car.DicCarConfig.ContainsKey(_next))
+		int _price = _Car.NextLevelPrice();
+		if (_price < 0)
 		{
 			return eLostCause.eMaxLevel;
 		}
-		eLostCause _cause = PayGold(_Car.DicCarConfig[_next].Price);
+		eLostCause _cause = PayGold(_price);
 		if (_cause == eLostCause.None)
 		{
+			_Car.Level = _Car.IsPlayerGeted ? _Car.Level + 1 : 1;
 			_Car.IsPlayerGeted = true;
-			_Car.Level = _next;
 			Saved();
 		}
 		return _cause;
@@ -48,16 +48,16 @@ public class PaySingleton
 	//金币买枪, 已拥有则升级
 	public eLostCause UseCoinBuyGun(GunEntity _Gun)
 	{
-		int _next = _Gun.IsPlayerGeted ? _Gun.Level + 1 : 1;
-		if (!_Gun.dicGunConfig.ContainsKey(_next))
+		int _price = _Gun.NextLevelPrice();
+		if (_price < 0)
 		{
 			return eLostCause.eMaxLevel;
 		}
-		eLostCause _cause = PayGold(_Gun.dicGunConfig[_next].Price);
+		eLostCause _cause = PayGold(_price);
 		if (_cause == eLostCause.None)
 		{
+			_Gun.Level = _Gun.IsPlayerGeted ? _Gun.Level + 1 : 1;
 			_Gun.IsPlayerGeted = true;
-			_Gun.Level = _next;
 			Saved();
 		}
 		return _cause;
@@ -142,7 +142,8 @@ public class PaySingleton
 		if (TopWidget.Instance != null) TopWidget.Instance.UpdateInfo();
 	}
 
-	private eLostCause PayGold(int _Price)
+	//扣金币 (不存档): also the lottery's price
+	public eLostCause PayGold(int _Price)
 	{
 		if (Hero.GoldCoin < _Price)
 		{

@@ -54,17 +54,11 @@ public class WeaponWidget : MonoBehaviour
 	}
 
 	//下一级的价格; -1 = 已满级
-	private int NextPrice(GunEntity _Gun)
-	{
-		int _next = _Gun.IsPlayerGeted ? _Gun.Level + 1 : 1;
-		return _Gun.dicGunConfig.ContainsKey(_next) ? _Gun.dicGunConfig[_next].Price : -1;
-	}
-
 	//显示枪的信息 (WeaponItemUI)
 	private void UpdateWeaponMessage(GunEntity _Gun)
 	{
 		_selectedGun = _Gun;
-		int _price = NextPrice(_Gun);
+		int _price = _Gun.NextLevelPrice();
 		// 夺宝枪只能抽奖获得
 		bool _canBuy = _Gun.IsPlayerGeted || _Gun.GetWay == eGetType.eBuy;
 		_nameLabel.text = _Gun.Name;
@@ -79,14 +73,14 @@ public class WeaponWidget : MonoBehaviour
 	private void UpdateWeaponModel(GunEntity _Gun)
 	{
 		GunModelPathCtr.Instance.ChangeGun(_Gun.ResName);
-		if (_Gun.IsPlayerGeted && NextPrice(_Gun) < 0)
+		if (_Gun.IsPlayerGeted && _Gun.NextLevelPrice() < 0)
 			GunModelPathCtr.Instance.GunUpgradeTheBest(_Gun.ResName);
 	}
 
 	private void BuyOnClickMethod()
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
-		int _price = NextPrice(_selectedGun);
+		int _price = _selectedGun.NextLevelPrice();
 		if (_price < 0)
 			return;
 		BeforeInGameController.Instance.ShowBPanel("UI/BeforeInGame/SureBuyPanel", eDiammonOrGoldLimit.None);
@@ -99,7 +93,7 @@ public class WeaponWidget : MonoBehaviour
 		if (_Cause == eLostCause.None)
 		{
 			GunAddLevelEffectCtr.Instance.ShowEffect(_selectedGun.ResName);
-			if (NextPrice(_selectedGun) < 0)
+			if (_selectedGun.NextLevelPrice() < 0)
 				GunModelPathCtr.Instance.GunUpgradeTheBest(_selectedGun.ResName);
 			UpdateWeaponMessage(_selectedGun);
 		}
