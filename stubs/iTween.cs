@@ -128,7 +128,8 @@ public class iTween : MonoBehaviour
         if (target == null) return;
         foreach (MonoBehaviour behaviour in target.GetComponents<MonoBehaviour>())
         {
-            if (behaviour == null) continue;
+            // The tweens themselves are not receivers: their own methods (Finish) are not callbacks.
+            if (behaviour == null || behaviour is iTween) continue;
             MethodInfo m = EventDelegate.FindMethod(behaviour.GetType(), method);
             if (m == null) continue;
             ParameterInfo[] ps = m.GetParameters();
