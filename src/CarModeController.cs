@@ -38,18 +38,18 @@ public class CarModeController : ModeController
 
 		GameUIController.Instance.ShowCarModelUI();
 		SetStatus(eGameStatus.Gaming);
-		GameManager.Instance.RealStartGame();
 		GameUIController.Instance.CarUI.ShowUITweenMethod();
 		GameManager.Instance.UpdatePlayerScore();
 	}
 
 	/// <summary>
-	/// Counts the time while Gaming and checks the goal of a normal level: Collect and Hit pass the
-	/// level once reached, a Speed level fails when its time runs out.
+	/// Counts the time while Gaming (not on the end path of a pass, PlayerIsGod) and checks the goal
+	/// of a normal level: Collect and Hit pass the level once reached, a Speed level fails when its
+	/// time runs out.
 	/// </summary>
 	public void Update()
 	{
-		if (GmStatusController.GetCurrentState() != eGameStatus.Gaming)
+		if (GmStatusController.GetCurrentState() != eGameStatus.Gaming || GameManager.Instance.PlayerIsGod)
 			return;
 		SpeedTimer += Time.deltaTime;
 		if (GameManager.Instance.SelectedMatchLevelType != eMatchLevelType.Normal)

@@ -10,6 +10,9 @@ public class DoubleKillGo : MonoBehaviour
     [HideInInspector]
     public eDoubleKillType Type;
 
+    private IEnumerator _reset;
+    private float _lastAdd;
+
     protected void Start()
     {
         // Each type may register only once, since the registry uses Dictionary.Add.
@@ -44,15 +47,21 @@ public class DoubleKillGo : MonoBehaviour
             gameObject.SetActive(true);
         }
 
+        // The hidden popup's coroutine is stopped, so the count is cleared here once the reset time has passed.
+        if (Time.time - _lastAdd > GetResetTime())
+        {
+            ResetNum();
+        }
+        _lastAdd = Time.time;
+
         if (gameObject != null)
         {
-            // Passing a new enumerator to StopCoroutine does not match the running one, so an
-            // earlier reset timer can still fire.
-            StopCoroutine(KillGoReset());
+            // Stops the reset timer of the previous add, so the popup stays 3 s after the last add.
+            StopCoroutine(_reset);
         }
         if (gameObject != null)
         {
-            StartCoroutine(KillGoReset());
+            StartCoroutine(_reset = KillGoReset());
         }
     }
     
@@ -85,7 +94,7 @@ public class DoubleKillGo : MonoBehaviour
     /// <summary>
     /// Hides after the continue time, then clears the count after the remaining time (10 - 3 = 7
     /// seconds more with the subclass values). Deactivating the object stops this coroutine, so
-    /// ResetNum may then never run.
+    /// AddKillNum clears the count instead.
     /// </summary>
     IEnumerator KillGoReset()
     {

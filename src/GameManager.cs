@@ -79,6 +79,8 @@ public class GameManager
 			CarModeCtrl.Start();
 		else if(GunModeCtrl != null)
 			GunModeCtrl.Start();
+		// The level's clock starts here once; a mode change keeps it running.
+		RealStartGame();
 
 		if(SelectedMatchLevelType == eMatchLevelType.Normal)
 		{
@@ -392,7 +394,7 @@ public class GameManager
 				{
 					int _PathHp = attack - _currentPropHp;
 					_currentPropHp = 0;
-					_currentHp -= _PathHp;
+					_currentHp = Mathf.Max(0, _currentHp - _PathHp);
 				}
 			}
 			else

@@ -35,16 +35,16 @@ public class GunModeController : ModeController
 		GameUIController.Instance.GunUI.ShowUITweenMethod();
 		GameUIController.Instance.GunUI.UpdateUI();
 		GameManager.Instance.UpdatePlayerScore();
-		GameManager.Instance.RealStartGame();
 	}
 
 	/// <summary>
-	/// Counts the survive time while Gaming and checks the goal of a normal level: in an EarlyGun
-	/// level the car part follows 4 s later, otherwise the level is passed.
+	/// Counts the survive time while Gaming (not on the end path of a pass, PlayerIsGod) and checks
+	/// the goal of a normal level: in an EarlyGun level the car part follows 4 s later, otherwise the
+	/// level is passed.
 	/// </summary>
 	public void Update()
 	{
-		if (GmStatusController.GetCurrentState() != eGameStatus.Gaming)
+		if (GmStatusController.GetCurrentState() != eGameStatus.Gaming || GameManager.Instance.PlayerIsGod)
 			return;
 		GunCurrentData.SurviveTimer += Time.deltaTime;
 		if (GameManager.Instance.SelectedMatchLevelType != eMatchLevelType.Normal)

@@ -32,6 +32,8 @@ public class LevelTests
         GameManager.Instance.MinusHp(90);
         Assert.Equal("80/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
         Assert.Equal("0/100", TestHost.Text("GunModelWidget/TopWidget/HpPropSilderWidget/FontSlider/Label"));
+        GameManager.Instance.MinusHp(150);
+        Assert.Equal("0/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
     }
 
     [Fact]
@@ -124,5 +126,38 @@ public class LevelTests
         Host.Wait(41f);
         Assert.Equal(eGameType.eEnd, GameManager.Instance.GameType);
         Assert.NotNull(TestHost.Find("NewGameNotePanel"));
+    }
+
+    [Fact]
+    public void AComboHidesThreeSecondsAfterItsLastAddAndCountsAfreshTenSecondsOn()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        TestHost.StartLevel();
+        NPCEntity zombie = GameSingleton.Instance.dicNPCEntity["JMS_A_01"];
+        GunController.Instance.KillNPC(zombie, false);
+        Host.Wait(2);
+        GunController.Instance.KillNPC(zombie, false);
+        Host.Wait(2.5f);
+        Assert.Equal("2", TestHost.Text("DoubleKillGoNormalKillNPC/KillNum"));
+        Host.Wait(1);
+        Assert.Null(TestHost.Find("DoubleKillGoNormalKillNPC"));
+        Host.Wait(12);
+        GunController.Instance.KillNPC(zombie, false);
+        Assert.Equal("1", TestHost.Text("DoubleKillGoNormalKillNPC/KillNum"));
+    }
+
+    [Fact]
+    public void ARaceWonInItsLastSecondsIsOnlyPassedAndTheClockCountsBothParts()
+    {
+        TestHost.Fresh("BeforeInGameView");
+        TestHost.StartLevel();
+        for (int i = 0; i < 10; i++) GunController.Instance.KillNPC(GameSingleton.Instance.dicNPCEntity["JMS_A_01"], false);
+        Host.Wait(4.5f + 38);
+        GameManager.Instance.PassGame();
+        Host.Wait(10);
+        Assert.Single(Object.FindObjectsOfType<GameNotePanel>());
+        Assert.Equal("末日UI-胜败-02胜利", TestHost.Find("NewGameNotePanel/GamePassOrDeadSprite").GetComponent<UISprite>().spriteName);
+        Assert.Equal(3000 + 1305, HeroEntity.Instance.GoldCoin);
+        Assert.Equal("45.95", TestHost.Text("NewGameNotePanel/GameTimeLabel/Label")); // 0.45 s of gun, 4.5 s to the car, 38 s of race, 3 s of end path
     }
 }
