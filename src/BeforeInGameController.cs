@@ -31,7 +31,7 @@ public class BeforeInGameController : MonoBehaviour
 
     /// <summary>
     /// Back from a level: the screen GameManager's IsShow* flags ask for (they are cleared here), the
-    /// gift tab over the car park; the home page when none is set or its view is missing.
+    /// gift tab over the car park; the home page when none is set.
     /// </summary>
     private void ShowStartWidget()
     {
@@ -43,11 +43,9 @@ public class BeforeInGameController : MonoBehaviour
             _path = "UI/BeforeInGame/MapSelectWidget";
         else if (_gm.IsShowCarParkWidget || _gm.IsShowGiftWidget)
             _path = "UI/BeforeInGame/CarParkWidget";
-        bool _isShowGift = _gm.IsShowGiftWidget && Resources.Load("UI/BeforeInGame/ShopWidget") != null;
+        bool _isShowGift = _gm.IsShowGiftWidget;
         _gm.IsShowCarParkWidget = _gm.IsShowPropSelectWidget = _gm.IsShowMapSelectWidget = _gm.IsShowGiftWidget = false;
 
-        if (Resources.Load(_path) == null)
-            _path = "UI/BeforeInGame/HomePageWidget";
         ShowBWidget(_path, true);
         if (_isShowGift)
             ShowBWidget("UI/BeforeInGame/ShopWidget", ShopTypeAboutUI.GiftShop, eDiammonOrGoldLimit.None, true);
@@ -73,16 +71,11 @@ public class BeforeInGameController : MonoBehaviour
     }
 
     /// <summary>
-    /// Adds the view under the UI root, anchored to fill it; null (and an error) when there is no such view.
+    /// Adds the view under the UI root, anchored to fill it.
     /// </summary>
     private GameObject CreatView(string viewPath)
     {
         GameObject _ui = Resources.Load(viewPath) as GameObject;
-        if (_ui == null)
-        {
-            Debug.LogError("No view at " + viewPath);
-            return null;
-        }
         UIWidget _widget = NGUITools.AddChild(_uiRootGo, _ui).GetComponent<UIWidget>();
         _widget.SetAnchor(_uiRootGo, 0, 0, 0, 0);
         return _widget.gameObject;
@@ -94,10 +87,7 @@ public class BeforeInGameController : MonoBehaviour
     public GameObject ShowBWidget(string BWidgetPath, bool IsShowTopWidget)
     {
         GameObject _bWidget = CreatView(BWidgetPath);
-        if (_bWidget != null)
-        {
-            ShowTopWidget(IsShowTopWidget);
-        }
+        ShowTopWidget(IsShowTopWidget);
         return _bWidget;
     }
 
@@ -106,11 +96,7 @@ public class BeforeInGameController : MonoBehaviour
     /// </summary>
     public void ShowBWidget(string BWidgetPath, ShopTypeAboutUI ShopType, eDiammonOrGoldLimit LimitReson, bool IsShowTopWidget)
     {
-        GameObject _shop = ShowBWidget(BWidgetPath, IsShowTopWidget);
-        if (_shop != null)
-        {
-            SetShopArgs(_shop, ShopType, LimitReson);
-        }
+        SetShopArgs(ShowBWidget(BWidgetPath, IsShowTopWidget), ShopType, LimitReson);
     }
 
     /// <summary>
@@ -119,11 +105,6 @@ public class BeforeInGameController : MonoBehaviour
     public GameObject ShowBPanel(string BPanelPath, eDiammonOrGoldLimit LimitReson)
     {
         GameObject _gameObject = Resources.Load(BPanelPath) as GameObject;
-        if (_gameObject == null)
-        {
-            Debug.LogError("No view at " + BPanelPath);
-            return null;
-        }
         UIPanel _bPanel = NGUITools.AddChild(_uiRootGo, _gameObject).GetComponent<UIPanel>();
         _bPanel.transform.localPosition = Vector3.zero;
         _bPanel.transform.localScale = new Vector3(1f, 1f, 1f);
@@ -147,10 +128,8 @@ public class BeforeInGameController : MonoBehaviour
     /// </summary>
     public void FromAWidgetToBWidget(UIWidget AWidget, string BWidgetPath, bool IsShowTopWidget)
     {
-        if (ShowBWidget(BWidgetPath, IsShowTopWidget) != null)
-        {
-            Destroy(AWidget.gameObject);
-        }
+        ShowBWidget(BWidgetPath, IsShowTopWidget);
+        Destroy(AWidget.gameObject);
     }
 
     private void ShowTopWidget(bool IsShow)

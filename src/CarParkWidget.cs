@@ -84,7 +84,6 @@ public class CarParkWidget : MonoBehaviour
 		UpdateCarList();
 	}
 
-	//下一级的价格; -1 = 已满级
 	private void UpdateCarList()
 	{
 		foreach (KeyValuePair<CarEntity, GameObject> _kv in _carItems)
@@ -108,8 +107,6 @@ public class CarParkWidget : MonoBehaviour
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
 		int _price = _selectedCar.NextLevelPrice();
-		if (_price < 0)
-			return;
 		BeforeInGameController.Instance.ShowBPanel("UI/BeforeInGame/SureBuyPanel", eDiammonOrGoldLimit.None);
 		SureBuyPanel.Instance.SetWantToBuyEntity(eSureBuyEntityType.eCar, _selectedCar, _selectedCar.Name, eCoinType.GoldCoin, _price, BuyCarCallBack);
 	}
@@ -132,8 +129,6 @@ public class CarParkWidget : MonoBehaviour
 	private void DriveOnClickMethod()
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
-		if (!_selectedCar.IsPlayerGeted)
-			return;
 		HeroEntity.Instance.CurrentCar = _selectedCar;
 		HeroEntity.Instance.Save();
 		UpdateCarList();

@@ -64,7 +64,7 @@ public enum eGunOPType { AutoShoot, HalfAuto }
 public enum eGunType { eModern, eArrow, eLimitless, eEnergy }
 
 //购买结果: None为成功, 其余为失败原因
-public enum eLostCause { None, eLackOfCopperCoin, eLackOfGoldCoin, eLackOfDiammon, eRMBPayFailed, eMaxLevel }
+public enum eLostCause { None, eLackOfGoldCoin, eLackOfDiammon, eRMBPayFailed, eMaxLevel }
 
 //关卡玩法: 先枪后车等
 public enum eMatchLevelPlayType { All, OnlyCar, EarlyGun, OnlyGun, EarlyCar }

@@ -43,8 +43,8 @@ public class GunEntity
 }
 
 /// <summary>
-/// One upgrade tier of a gun. Nothing in src reads these; the names are inferred from the values
-/// (the crossbow's reserve is 999). Price is the buy price at tier 1, the upgrade cost above it.
+/// One upgrade tier of a gun. The names are inferred from the values (the crossbow's reserve is 999);
+/// the aiming values are the level world's. Price is the buy price at tier 1, the upgrade cost above it.
 /// </summary>
 public class GunConfig
 {

@@ -25,13 +25,8 @@ public abstract class ModeController
 	//停止玩家的操作 (死亡时)
 	protected abstract void StopControl();
 
-	/// <summary>
-	/// A repeat while already dead is ignored, so one death opens one revive offer.
-	/// </summary>
 	public void HeroDie(ePlayerDeadReasonType _Reason)
 	{
-		if (GmStatusController.GetCurrentState() == eGameStatus.HeroDie)
-			return;
 		SetStatus(eGameStatus.HeroDie);
 		StopControl();
 		GameManager.Instance.StatementGameDataMethod(false, _Reason);
@@ -53,8 +48,6 @@ public abstract class ModeController
 
 	public void PauseGame()
 	{
-		if (GmStatusController.GetCurrentState() == eGameStatus.Paused)
-			return;
 		_statusBeforePause = GmStatusController.CurrentStatus;
 		SetStatus(eGameStatus.Paused);
 		TweenHud(false);
@@ -62,8 +55,6 @@ public abstract class ModeController
 
 	public void ContinueGame()
 	{
-		if (GmStatusController.GetCurrentState() != eGameStatus.Paused)
-			return;
 		GmStatusController.ChangeGameStatus(_statusBeforePause);
 		TweenHud(true);
 	}

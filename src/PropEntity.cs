@@ -46,11 +46,9 @@ public class PropEntity
 	{
 	}
 
-	// A copy of PropGMObject at _From, or null when the prop has no object.
+	// A copy of PropGMObject at _From.
 	protected GameObject SpawnPropObject(Transform _From)
 	{
-		if (PropGMObject == null)
-			return null;
 		return Object.Instantiate(PropGMObject, _From.position, _From.rotation) as GameObject;
 	}
 }
@@ -138,8 +136,7 @@ public class eMachineGunPropEntity : PropEntity
 
 	public override void EffectGone()
 	{
-		if (GameManager.Instance.CarModeCtrl != null)
-			GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.IsMachineGun = false;
+		GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.IsMachineGun = false;
 	}
 }
 
@@ -191,8 +188,7 @@ public class eAddSpeedPropEntity : PropEntity
 
 	public override void EffectGone()
 	{
-		if (GameManager.Instance.CarModeCtrl != null)
-			GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.AddSpeedEnd();
+		GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.AddSpeedEnd();
 	}
 }
 
@@ -211,7 +207,6 @@ public class eBackToLifePropEntity : PropEntity
 	// The revive's speed burst (CarController.UseAddSpeedAndGoldProp) ends here.
 	public override void EffectGone()
 	{
-		if (GameManager.Instance.CarModeCtrl != null)
-			GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.AddSpeedEnd();
+		GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.AddSpeedEnd();
 	}
 }

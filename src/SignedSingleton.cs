@@ -74,8 +74,6 @@ public class SignedSingleton
 	//签到: grants the day's reward
 	public void CurrentSignedOnClick(SignedEntity _SignedEntity)
 	{
-		if (!NowIsCanSignedIn || _SignedEntity != GetMySignedPeek())
-			return;
 		HeroEntity _hero = HeroEntity.Instance;
 		switch (_SignedEntity.EntityType)
 		{

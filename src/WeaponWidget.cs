@@ -53,7 +53,6 @@ public class WeaponWidget : MonoBehaviour
 		_gunGrid.Reposition();
 	}
 
-	//下一级的价格; -1 = 已满级
 	//显示枪的信息 (WeaponItemUI)
 	private void UpdateWeaponMessage(GunEntity _Gun)
 	{
@@ -81,8 +80,6 @@ public class WeaponWidget : MonoBehaviour
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
 		int _price = _selectedGun.NextLevelPrice();
-		if (_price < 0)
-			return;
 		BeforeInGameController.Instance.ShowBPanel("UI/BeforeInGame/SureBuyPanel", eDiammonOrGoldLimit.None);
 		SureBuyPanel.Instance.SetWantToBuyEntity(eSureBuyEntityType.eGun, _selectedGun, _selectedGun.Name, eCoinType.GoldCoin, _price, BuyGunCallBack);
 	}
@@ -107,8 +104,6 @@ public class WeaponWidget : MonoBehaviour
 	private void UseOnClickMethod()
 	{
 		NGUITools.PlaySound(SoundSingleton.Instance.AudioClipDic["AllSounds/BeforeInGameSounds/Click"]);
-		if (!_selectedGun.IsPlayerGeted)
-			return;
 		HeroEntity.Instance.CurrentGun = _selectedGun;
 		HeroEntity.Instance.Save();
 		UpdateWeaponMessage(_selectedGun);

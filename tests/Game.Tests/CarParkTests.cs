@@ -74,21 +74,27 @@ public class CarParkTests
     public void AnEndlessButtonOpensPropSelectionForThatMode()
     {
         // A cooldown started a day and a minute ago is over (slip 8: the days of the span count).
+        TestHost.Fresh("BeforeInGameView");
         GameTimeCoolSingleton.Instance.StartGameTimeCd(eMatchLevelType.GunEndLess, DateTime.Now.AddDays(-1).AddMinutes(-1));
-        OpenCarPark();
+        OpenCarPark(fresh: false);
         Assert.True(Host.Click("GunEndLessBtn"));
         Host.Wait(1);
         Assert.Equal(eMatchLevelType.GunEndLess, GameManager.Instance.SelectedMatchLevelType);
         Assert.Same(GameSingleton.Instance.dicGunEndLessMatchChaper[1], GameManager.Instance.SelectedMatch);
-        Assert.NotNull(TestHost.Find("UI Root/PropSelectWidget"));
+        Assert.StartsWith("Try to destroy", TestHost.Text("RightWidget/TaskDesLabel"));
         Assert.True(CarParkWidget.Instance == null);
+        // Back from an endless mode's prop selection is the car park.
+        Host.Click("PropSelectBackButton");
+        Host.Wait(0.5f);
+        Assert.NotNull(CarParkWidget.Instance);
     }
 
     [Fact]
     public void AnEndlessButtonIsRefusedDuringTheCooldown()
     {
+        TestHost.Fresh("BeforeInGameView");
         GameTimeCoolSingleton.Instance.StartGameTimeCd(eMatchLevelType.CarEndLess, DateTime.Now.AddSeconds(-10));
-        OpenCarPark();
+        OpenCarPark(fresh: false);
         Assert.True(CarParkWidget.Instance.CarIsCd);
         Assert.True(Host.Click("CarEndLessBtn"));
         Host.Wait(1);

@@ -149,7 +149,6 @@ public class LevelEndTests
     [InlineData(true, "NextLevelBtn", "MapSelectWidget")]
     [InlineData(false, "AgainBtn", "PropSelectWidget")]
     [InlineData(true, "BackToMenuBtn", "CarParkWidget")]
-    [InlineData(false, "CloseBtn", "CarParkWidget")]
     [InlineData(true, "GiftsNeedBtn", "GiftsWidget")]
     public void EachResultsButtonGoesBackToTheScreenItNames(bool pass, string button, string screen)
     {

@@ -4,20 +4,6 @@ using Xunit;
 public class LevelTests
 {
     [Fact]
-    public void Level1LoadsItsSceneAndShowsTheGunHud()
-    {
-        TestHost.Fresh("BeforeInGameView");
-        TestHost.StartLevel();
-        Assert.Equal(GameSingleton.Instance.dicNormalMatchChapter[1].SceneName, Application.loadedLevelName);
-        Assert.Equal("0/10", TestHost.Text("GunModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNumLabel"));
-        Assert.Equal("100/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
-        Assert.Equal("12", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
-        Assert.Equal("+60", TestHost.Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
-        Assert.Null(TestHost.Find("CarModelWidget"));
-        Assert.Empty(EngineHost.Errors);
-    }
-
-    [Fact]
     public void DamageTakesTheSelectedArmourFirst()
     {
         TestHost.Fresh("BeforeInGameView");
@@ -126,6 +112,45 @@ public class LevelTests
         Host.Wait(41f);
         Assert.Equal(eGameType.eEnd, GameManager.Instance.GameType);
         Assert.NotNull(TestHost.Find("NewGameNotePanel"));
+    }
+
+    // The part plays on one call short of its goal and is over at the goal.
+    private static void GoalAt(int count, System.Action worldCall, ModeController part)
+    {
+        for (int i = 1; i < count; i++) worldCall();
+        Host.Wait(0.1f);
+        Assert.Equal(eGameStatus.Gaming, part.GmStatusController.GetCurrentState());
+        worldCall();
+        Host.Wait(0.1f);
+        Assert.Equal(eGameStatus.Over, part.GmStatusController.GetCurrentState());
+    }
+
+    [Fact]
+    public void RescuesSurvivalCrashesAndPickupsReachTheirGoalsAtTheLevelsCount()
+    {
+        // Level 2: two rescues end the gun part, fifteen crashes pass the car part.
+        TestHost.Fresh("BeforeInGameView");
+        TestHost.StartLevel(2);
+        GoalAt(2, () => GunController.Instance.RescueNPC(), GameManager.Instance.GunModeCtrl);
+        Host.Wait(4.5f);
+        CarController car = GameManager.Instance.CarModeCtrl.CarCurrentData.CarController;
+        GoalAt(15, () => car.HitObstacle(GameSingleton.Instance.dicGameBoxEntity["GameBox_BlueOilDrumObstacle"]), GameManager.Instance.CarModeCtrl);
+        Host.Wait(4);
+        Assert.Equal("末日UI-胜败-02胜利", TestHost.Find("NewGameNotePanel/GamePassOrDeadSprite").GetComponent<UISprite>().spriteName);
+
+        // Level 3: fifty seconds survived end the gun part, seven pickups pass the car part.
+        TestHost.Fresh("BeforeInGameView");
+        TestHost.StartLevel(3);
+        Host.Wait(49);
+        Assert.Equal(eGameStatus.Gaming, GameManager.Instance.GunModeCtrl.GmStatusController.GetCurrentState());
+        Host.Wait(1.5f);
+        Assert.Equal(eGameStatus.Over, GameManager.Instance.GunModeCtrl.GmStatusController.GetCurrentState());
+        Host.Wait(4.5f);
+        car = GameManager.Instance.CarModeCtrl.CarCurrentData.CarController;
+        GoalAt(7, () => car.CollectGo(GameSingleton.Instance.dicGameBoxEntity["GameBox_CollectGo"]), GameManager.Instance.CarModeCtrl);
+        Host.Wait(4);
+        Assert.Equal("末日UI-胜败-02胜利", TestHost.Find("NewGameNotePanel/GamePassOrDeadSprite").GetComponent<UISprite>().spriteName);
+        Assert.Empty(EngineHost.Errors);
     }
 
     [Fact]

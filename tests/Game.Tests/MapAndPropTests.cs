@@ -100,32 +100,12 @@ public class MapAndPropTests
         Assert.True(Host.Click("RightWidget/StartGameBtn"));
         Host.Wait(3);
         Assert.Equal(GameSingleton.Instance.dicNormalMatchChapter[1].SceneName, Application.loadedLevelName);
-        Assert.NotNull(TestHost.Find("GunModelWidget"));
+        Assert.Equal("0/10", TestHost.Text("GunModelWidget/LeftWidget/PassGameNeedIconSprite/PassGameNumLabel"));
+        Assert.Equal("100/100", TestHost.Text("GunModelWidget/TopWidget/HpSilderWidget/FontSlider/Label"));
+        Assert.Equal("12", TestHost.Text("GunModelWidget/BottomWidget/BulletNumLabel"));
+        Assert.Equal("+60", TestHost.Text("GunModelWidget/BottomWidget/BulletAddNumLabel"));
+        Assert.Null(TestHost.Find("CarModelWidget"));
         Assert.Empty(EngineHost.Errors);
-    }
-
-    [Fact]
-    public void AnEndlessLevelFromTheCarParkStartsTheSameWayAndBackReturnsToTheCarPark()
-    {
-        TestHost.Fresh("BeforeInGameView");
-        Host.Wait(0.5f);
-        Host.Click("ContinueGameBtn");
-        Assert.True(Host.Click("GunEndLessBtn"));
-        Host.Wait(0.5f);
-        Assert.Equal(eMatchLevelType.GunEndLess, GameManager.Instance.SelectedMatchLevelType);
-        Assert.StartsWith("Try to destroy", TestHost.Text("RightWidget/TaskDesLabel"));
-        Host.Click("PropSelectBackButton");
-        Host.Wait(0.5f);
-        Assert.NotNull(CarParkWidget.Instance);
-
-        Host.Click("GunEndLessBtn");
-        Host.Wait(0.5f);
-        Host.Click("RightWidget/StartGameBtn");
-        Host.Wait(3);
-        Assert.Equal(GameSingleton.Instance.dicGunEndLessMatchChaper[1].SceneName, Application.loadedLevelName);
-        Assert.NotNull(TestHost.Find("GunModelWidget"));
-        // A new player has no level in the endless scene unlocked, so its icon is missing: the code logs that and goes on.
-        Assert.All(EngineHost.Errors, e => Assert.Equal("报错啦", e));
     }
 
     [Fact]

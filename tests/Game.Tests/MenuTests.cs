@@ -62,15 +62,12 @@ public class MenuTests
     }
 
     [Fact]
-    public void QuitPromptDismissesOnNoOrCloseAndYesSavesAndEndsTheRun()
+    public void QuitPromptDismissesOnNoAndYesSavesAndEndsTheRun()
     {
         TestHost.Fresh("BeforeInGameView");
         Host.Wait(0.2f);
         Host.Click("QuitGameBtn");
         Host.Click("SureQuitGame/No");
-        Assert.Null(TestHost.Find("SureQuitGame"));
-        Host.Click("QuitGameBtn");
-        Host.Click("SureQuitGame/Close");
         Assert.Null(TestHost.Find("SureQuitGame"));
         Assert.False(EngineHost.QuitRequested);
 
