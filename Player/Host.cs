@@ -31,23 +31,24 @@ public static class Host
 
     public static void Wait(float seconds) { EngineHost.RunFor(seconds); }
 
-    /// <summary>The active object whose hierarchy path ends with the given path; the newest when several do.</summary>
-    public static GameObject Find(string path)
+    /// <summary>The active object whose hierarchy path ends with the given path: the nth (from 1) in the order Show prints them, else the newest.</summary>
+    public static GameObject Find(string path, int nth = 0)
     {
         string suffix = "/" + path.Trim('/');
-        return EngineHost.AllSceneObjects().Where(g => g.activeInHierarchy && ("/" + PathOf(g.transform)).EndsWith(suffix)).LastOrDefault();
+        var found = EngineHost.AllSceneObjects().Where(g => g.activeInHierarchy && ("/" + PathOf(g.transform)).EndsWith(suffix));
+        return nth > 0 ? found.ElementAtOrDefault(nth - 1) : found.LastOrDefault();
     }
 
     public static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
 
-    public static bool Click(string path) { return Tap(path, go => UITouch.Click(go)); }
-    public static bool Press(string path, bool pressed) { return Tap(path, go => UITouch.Press(go, pressed)); }
+    public static bool Click(string path, int nth = 0) { return Tap(path, nth, go => UITouch.Click(go)); }
+    public static bool Press(string path, bool pressed, int nth = 0) { return Tap(path, nth, go => UITouch.Press(go, pressed)); }
 
-    private static bool Tap(string path, Func<GameObject, bool> tap)
+    private static bool Tap(string path, int nth, Func<GameObject, bool> tap)
     {
-        GameObject go = Find(path);
+        GameObject go = Find(path, nth);
         bool done = false;
-        if (go == null) EngineHost.Output("no active object at " + path);
+        if (go == null) EngineHost.Output("no active object at " + path + (nth > 0 ? " " + nth : ""));
         else EngineHost.Run(() => done = tap(go));
         EngineHost.Tick();
         return done;
@@ -67,6 +68,7 @@ public static class Host
         sb.Append(new string(' ', depth * 2)).Append(t.name);
         foreach (Component c in t.gameObject.GetComponents<Component>())
         {
+            if (c is UIWidget off && !off.enabled) { sb.Append(" (hidden)"); continue; }
             if (c is UIWidget widget && widget.color != Color.white)
                 sb.Append(widget.color == Color.gray ? " grey" : string.Format(System.Globalization.CultureInfo.InvariantCulture, " color={0:0.##},{1:0.##},{2:0.##}", widget.color.r, widget.color.g, widget.color.b));
             if (c is UILabel label) sb.Append(" \"").Append(label.text).Append('"');
@@ -85,6 +87,16 @@ public static class Host
         for (int i = 0; i < t.childCount; i++) Describe(t.GetChild(i), depth + 1, sb);
     }
 
+    /// <summary>A call that the level world's scripts (not rebuilt) make, run inside a frame as a tap is, on the part being played.</summary>
+    private static void World(string part, Action call)
+    {
+        GameManager gm = GameManager.Instance;
+        if (gm.GMRes == null) EngineHost.Output("not in a level");
+        else if (part == "gun" && gm.GunModeCtrl == null || part == "car" && gm.CarModeCtrl == null) EngineHost.Output("not in a " + part + " part");
+        else EngineHost.Run(call);
+        EngineHost.Tick();
+    }
+
     /// <summary>Runs the typed commands; returns when the input ends, on quit, or when the game quits.</summary>
     public static void Run(TextReader input, TextWriter output)
     {
@@ -93,17 +105,28 @@ public static class Host
         {
             string[] words = line.Trim().Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 0) continue;
-            string arg = words.Length > 1 ? words[1].Trim() : "";
+            string arg = words.Length > 1 ? words[1].Trim() : "", path = arg, name = arg.Split(' ')[0];
+            int nth = 0, space = arg.LastIndexOf(' ');
+            if (space > 0 && int.TryParse(arg.Substring(space + 1), out nth)) path = arg.Substring(0, space).Trim();
+            Func<GameBoxEntity> box = () => GameSingleton.Instance.dicGameBoxEntity[name];
             switch (words[0])
             {
                 case "show": output.Write(Show()); EngineHost.Tick(); break;
-                case "click": Click(arg); break;
-                case "press": Press(arg, true); break;
-                case "release": Press(arg, false); break;
+                case "click": Click(path, nth); break;
+                case "press": Press(path, true, nth); break;
+                case "release": Press(path, false, nth); break;
+                case "hit": World(null, () => GameManager.Instance.MinusHp(int.Parse(arg))); break;
+                case "pass": World(null, () => GameManager.Instance.PassGame()); break;
+                case "shoot": World("gun", () => GunController.Instance.Shoot()); break;
+                case "kill": World("gun", () => GunController.Instance.KillNPC(GameSingleton.Instance.dicNPCEntity[name], arg.EndsWith(" head"))); break;
+                case "box": World("gun", () => GunController.Instance.ShootGameBox(box())); break;
+                case "rescue": World("gun", () => GunController.Instance.RescueNPC()); break;
+                case "collect": World("car", () => GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.CollectGo(box())); break;
+                case "crash": World("car", () => GameManager.Instance.CarModeCtrl.CarCurrentData.CarController.HitObstacle(box())); break;
                 case "wait": Wait(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture)); break;
                 case "focus": foreach (MonoBehaviour mb in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>()) mb.SendMessage("OnApplicationFocus", null, SendMessageOptions.DontRequireReceiver); EngineHost.Tick(); break;
                 case "quit": return;
-                default: output.WriteLine("commands: show, click PATH, press PATH, release PATH, wait SECONDS, focus, quit"); break;
+                default: output.WriteLine("commands: show, click PATH [N], press PATH [N], release PATH [N], wait SECONDS, focus, quit; in a level: hit HP, kill NPC [head], shoot, box BOX, rescue, collect BOX, crash BOX, pass"); break;
             }
         }
         if (EngineHost.QuitRequested) output.WriteLine("The game quit.");
