@@ -13,9 +13,6 @@ public class UIWidget : MonoBehaviour
     [SerializeField] protected Color mColor = Color.white;
     [SerializeField] protected int mWidth = 100;
     [SerializeField] protected int mHeight = 100;
-    // The object this widget is anchored to, and the edge offsets given to SetAnchor.
-    public Transform anchorTarget;
-    public int anchorLeft, anchorBottom, anchorRight, anchorTop;
 
     public Color color { get { return mColor; } set { mColor = value; } }
     public float alpha { get { return mColor.a; } set { mColor.a = Mathf.Clamp01(value); } }
@@ -25,8 +22,6 @@ public class UIWidget : MonoBehaviour
     // Anchors all four edges to go; a target widget's size plus the offsets gives this size.
     public void SetAnchor(GameObject go, int left, int bottom, int right, int top)
     {
-        anchorTarget = go != null ? go.transform : null;
-        anchorLeft = left; anchorBottom = bottom; anchorRight = right; anchorTop = top;
         UIWidget target = go != null ? go.GetComponent<UIWidget>() : null;
         if (target != null)
         {

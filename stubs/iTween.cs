@@ -8,16 +8,16 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
+    // The code names its easing under a key that is not read ("easytype"), so tweens run linearly.
     public enum EaseType { easeInCubic, easeOutCubic }
 
     bool mShake;
     object mFrom, mTo;
     Vector3 mAmount, mStart;
-    float mTime = 1f, mDelay, mElapsed;
-    bool mIgnoreTimeScale, mHasEase, mDone;
-    EaseType mEase;
+    float mTime = 1f, mElapsed;
+    bool mIgnoreTimeScale, mDone;
     string mOnUpdate, mOnComplete;
-    GameObject mOnUpdateTarget, mOnCompleteTarget;
+    GameObject mOnCompleteTarget;
     object mOnCompleteParams;
     int mFrames;
 
@@ -40,13 +40,9 @@ public class iTween : MonoBehaviour
         tween.mFrom = args["from"];
         tween.mTo = args["to"];
         tween.mOnUpdate = args["onupdate"] as string;
-        tween.mOnUpdateTarget = (args["onupdatetarget"] as GameObject) ?? target;
         tween.mOnComplete = args["oncomplete"] as string;
         tween.mOnCompleteTarget = (args["oncompletetarget"] as GameObject) ?? target;
         tween.mOnCompleteParams = args["oncompleteparams"];
-        object ease = args["easetype"];
-        if (ease is EaseType) { tween.mHasEase = true; tween.mEase = (EaseType)ease; }
-        else if (ease is string) tween.mHasEase = Enum.TryParse((string)ease, out tween.mEase);
     }
 
     // Shakes the local position by up to "amount", fading out over "time", then puts it back.
@@ -68,7 +64,6 @@ public class iTween : MonoBehaviour
     {
         iTween tween = target.AddComponent<iTween>();
         if (args["time"] != null) tween.mTime = Convert.ToSingle(args["time"]);
-        if (args["delay"] != null) tween.mDelay = Convert.ToSingle(args["delay"]);
         tween.mIgnoreTimeScale = args["ignoretimescale"] is bool && (bool)args["ignoretimescale"];
         return tween;
     }
@@ -77,8 +72,7 @@ public class iTween : MonoBehaviour
     {
         if (mDone) return;
         mElapsed += mIgnoreTimeScale ? Time.unscaledDeltaTime : Time.deltaTime;
-        if (mElapsed < mDelay) return;
-        float t = mTime > 0f ? Mathf.Clamp01((mElapsed - mDelay) / mTime) : 1f;
+        float t = mTime > 0f ? Mathf.Clamp01(mElapsed / mTime) : 1f;
         if (mShake)
         {
             // Alternate sides each frame, shrinking to nothing by the end.
@@ -87,12 +81,11 @@ public class iTween : MonoBehaviour
         }
         else
         {
-            float e = Ease(t);
             object value = mFrom is Vector3 || mTo is Vector3
-                ? (object)Vector3.Lerp(AsVector(mFrom), AsVector(mTo), e)
-                : Mathf.Lerp(Convert.ToSingle(mFrom), Convert.ToSingle(mTo), e);
+                ? (object)Vector3.Lerp(AsVector(mFrom), AsVector(mTo), t)
+                : Mathf.Lerp(Convert.ToSingle(mFrom), Convert.ToSingle(mTo), t);
             // Callbacks go out like a message that needs no receiver: a target without the method is passed over.
-            if (!string.IsNullOrEmpty(mOnUpdate)) Send(mOnUpdateTarget, mOnUpdate, value);
+            if (!string.IsNullOrEmpty(mOnUpdate)) Send(gameObject, mOnUpdate, value);
         }
         if (t >= 1f)
         {
@@ -106,14 +99,6 @@ public class iTween : MonoBehaviour
         mDone = true;
         if (mShake) transform.localPosition = mStart;
         Destroy(this);
-    }
-
-    float Ease(float t)
-    {
-        if (!mHasEase) return t;
-        if (mEase == EaseType.easeInCubic) return t * t * t;
-        float u = 1f - t;
-        return 1f - u * u * u;
     }
 
     static Vector3 AsVector(object v)

@@ -34,7 +34,7 @@ namespace UnityEngine
         /// <summary>Clears the whole scene, time and queues (a fresh start of the program).</summary>
         public static void Reset()
         {
-            foreach (GameObject go in roots.ToArray()) { go.keepOnLoad = false; DestroyNow(go); }
+            foreach (GameObject go in roots.ToArray()) DestroyNow(go);
             roots.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroyQueue.Clear(); Errors.Clear();
             pendingLevel = null; pendingAsync = null; QuitRequested = false; LoadedLevel = "";
             Time.Reset();
@@ -94,7 +94,7 @@ namespace UnityEngine
             AsyncOperation op = pendingAsync != null && pendingAsync.levelName == name ? pendingAsync : null;
             pendingLevel = null;
             if (op != null) pendingAsync = null;
-            foreach (GameObject go in roots.ToArray()) if (!go.keepOnLoad) DestroyNow(go);
+            foreach (GameObject go in roots.ToArray()) DestroyNow(go);
             destroyQueue.RemoveAll(e => e.Key.destroyed);
             LoadedLevel = name;
             if (SceneBuilder != null) SceneBuilder(name);
@@ -181,9 +181,9 @@ namespace UnityEngine
         }
 
         // ---- destruction ----
-        internal static void QueueDestroy(Object obj, float delay = 0)
+        internal static void QueueDestroy(Object obj)
         {
-            destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
+            destroyQueue.Add(new KeyValuePair<Object, float>(obj, Time.time));
         }
 
         internal static void DestroyNow(Object obj)
@@ -233,11 +233,7 @@ namespace UnityEngine
         }
         internal static void CancelInvoke(MonoBehaviour owner, string method)
         {
-            invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
-        }
-        internal static bool IsInvoking(MonoBehaviour owner, string method)
-        {
-            return invokes.Any(i => i.owner == owner && i.method == method);
+            invokes.RemoveAll(i => i.owner == owner && i.method == method);
         }
         private static void ProcessInvokes()
         {
@@ -252,14 +248,14 @@ namespace UnityEngine
         }
 
         // ---- coroutines ----
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (!owner.gameObject.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine { owner = owner, root = routine, methodName = methodName };
+            var co = new Coroutine { owner = owner, root = routine };
             co.stack.Push(routine);
             Advance(co);
             if (!co.done) coroutines.Add(co);

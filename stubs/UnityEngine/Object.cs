@@ -21,7 +21,6 @@ namespace UnityEngine
             return ReferenceEquals(a, b);
         }
         public static bool operator !=(Object a, Object b) { return !(a == b); }
-        public static implicit operator bool(Object o) { return o != null; }
         public override bool Equals(object o) { return o is Object other ? this == other : (o == null && destroyed); }
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
@@ -41,14 +40,8 @@ namespace UnityEngine
         }
 
         public static void Destroy(Object obj) { if (obj != null) EngineHost.QueueDestroy(obj); }
-        public static void Destroy(Object obj, float t) { if (obj != null) EngineHost.QueueDestroy(obj, t); }
         public static void DestroyObject(Object obj) { Destroy(obj); }
         public static void DestroyImmediate(Object obj) { if (obj != null) EngineHost.DestroyNow(obj); }
-        public static void DontDestroyOnLoad(Object obj)
-        {
-            GameObject go = obj as GameObject ?? (obj as Component)?.gameObject;
-            if (go != null) go.transform.root.gameObject.keepOnLoad = true;
-        }
 
         public static T FindObjectOfType<T>() where T : Object { return FindObjectsOfType<T>().FirstOrDefault(); }
         public static T[] FindObjectsOfType<T>() where T : Object
@@ -70,7 +63,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool isTemplate;
-        internal bool keepOnLoad;
         private bool _activeSelf = true;
         private Transform _transform;
 
@@ -136,7 +128,6 @@ namespace UnityEngine
             return c;
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
@@ -163,7 +154,6 @@ namespace UnityEngine
             return EngineHost.AllSceneObjects().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
         }
         public static GameObject FindGameObjectWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
         public static GameObject[] FindGameObjectsWithTag(string tag)
         {
             return EngineHost.AllSceneObjects().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
@@ -181,13 +171,9 @@ namespace UnityEngine
         public Transform transform { get { return _gameObject.transform; } }
         public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
         public Collider collider { get { return GetComponent<Collider>(); } }
-        public Component GetComponent(Type type) { return _gameObject.GetComponent(type); }
         public T GetComponent<T>() where T : Component { return _gameObject.GetComponent<T>(); }
-        public T[] GetComponents<T>() where T : Component { return _gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() where T : Component { return _gameObject.GetComponentInChildren<T>(); }
         public T[] GetComponentsInChildren<T>() where T : Component { return _gameObject.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component { return _gameObject.GetComponentsInChildren<T>(includeInactive); }
-        public void SendMessage(string methodName) { _gameObject.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { _gameObject.SendMessage(methodName, value); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { _gameObject.SendMessage(methodName, value, options); }
     }
@@ -213,29 +199,22 @@ namespace UnityEngine
     {
         public void Invoke(string methodName, float time) { EngineHost.AddInvoke(this, methodName, time, -1); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { EngineHost.AddInvoke(this, methodName, time, repeatRate); }
-        public void CancelInvoke() { EngineHost.CancelInvoke(this, null); }
         public void CancelInvoke(string methodName) { EngineHost.CancelInvoke(this, methodName); }
-        public bool IsInvoking(string methodName) { return EngineHost.IsInvoking(this, methodName); }
-        public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine, null); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
+        public Coroutine StartCoroutine(IEnumerator routine) { return EngineHost.StartCoroutine(this, routine); }
         public Coroutine StartCoroutine(string methodName, object value)
         {
             var m = EngineHost.FindMethod(GetType(), methodName, value);
             if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
             var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
-            return EngineHost.StartCoroutine(this, routine, methodName);
+            return EngineHost.StartCoroutine(this, routine);
         }
         public void StopCoroutine(IEnumerator routine) { EngineHost.StopCoroutines(this, c => c.root == routine); }
-        public void StopCoroutine(string methodName) { EngineHost.StopCoroutines(this, c => c.methodName == methodName); }
-        public void StopAllCoroutines() { EngineHost.StopCoroutines(this, c => true); }
-        public static void print(object message) { Debug.Log(message); }
     }
 
     public sealed class Coroutine
     {
         internal MonoBehaviour owner;
         internal IEnumerator root;
-        internal string methodName;
         internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal object waitFor;
         internal bool done;
@@ -267,7 +246,6 @@ namespace UnityEngine
             bool now = gameObject.activeInHierarchy;
             if (gameObject.Live && was != now) { if (now) EngineHost.Activate(gameObject); else EngineHost.Deactivate(gameObject); }
         }
-        public Transform root { get { return _parent == null ? this : _parent.root; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
         public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
@@ -296,8 +274,5 @@ namespace UnityEngine
         }
         public Quaternion rotation { get { return Quaternion.Euler(eulerAngles); } set { eulerAngles = value.eulerAngles; } }
         public void Rotate(Vector3 angles) { localEulerAngles = localEulerAngles + angles; }
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
-        public void Translate(Vector3 v) { localPosition = localPosition + v; }
-        public void LookAt(Transform target) { }
     }
 }

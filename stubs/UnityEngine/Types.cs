@@ -23,10 +23,7 @@ namespace UnityEngine
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01(t); return a + (b - a) * t; }
         public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
-        public static Vector3 operator -(Vector3 a) { return new Vector3(-a.x, -a.y, -a.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-        public static Vector3 operator *(float d, Vector3 a) { return a * d; }
-        public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.x / d, a.y / d, a.z / d); }
         public static bool operator ==(Vector3 a, Vector3 b) { return (a - b).magnitude < 1e-5f; }
         public static bool operator !=(Vector3 a, Vector3 b) { return !(a == b); }
         public override bool Equals(object o) { return o is Vector3 v && this == v; }
@@ -40,7 +37,6 @@ namespace UnityEngine
         public Vector3 eulerAngles;
         public static Quaternion identity { get { return new Quaternion(); } }
         public static Quaternion Euler(Vector3 e) { return new Quaternion { eulerAngles = e }; }
-        public static Quaternion Euler(float x, float y, float z) { return Euler(new Vector3(x, y, z)); }
     }
 
     public struct Color
@@ -49,9 +45,7 @@ namespace UnityEngine
         public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
         public Color(float r, float g, float b) : this(r, g, b, 1) { }
         public static Color white { get { return new Color(1, 1, 1); } }
-        public static Color black { get { return new Color(0, 0, 0); } }
         public static Color red { get { return new Color(1, 0, 0); } }
-        public static Color green { get { return new Color(0, 1, 0); } }
         public static Color gray { get { return new Color(0.5f, 0.5f, 0.5f); } }
         public static Color grey { get { return gray; } }
         public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
@@ -64,17 +58,9 @@ namespace UnityEngine
     public static class Mathf
     {
         public static float Clamp01(float v) { return v < 0 ? 0 : v > 1 ? 1 : v; }
-        public static float Clamp(float v, float min, float max) { return v < min ? min : v > max ? max : v; }
-        public static int Clamp(int v, int min, int max) { return v < min ? min : v > max ? max : v; }
         public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
-        public static float Max(float a, float b) { return Math.Max(a, b); }
         public static int Max(int a, int b) { return Math.Max(a, b); }
-        public static float Min(float a, float b) { return Math.Min(a, b); }
         public static int Min(int a, int b) { return Math.Min(a, b); }
-        public static float Abs(float v) { return Math.Abs(v); }
-        public static int RoundToInt(float v) { return (int)Math.Round(v, MidpointRounding.AwayFromZero); }
-        public static int FloorToInt(float v) { return (int)Math.Floor(v); }
-        public static int CeilToInt(float v) { return (int)Math.Ceiling(v); }
     }
 
     public static class Time
@@ -83,7 +69,6 @@ namespace UnityEngine
         public static float deltaTime { get; private set; }
         public static float unscaledDeltaTime { get; private set; }
         public static float time { get; private set; }
-        public static float realtimeSinceStartup { get; private set; }
         public static int frameCount { get; private set; }
         public static float timeScale { get { return _timeScale; } set { _timeScale = value; } }
         internal static void Advance(float step)
@@ -92,9 +77,8 @@ namespace UnityEngine
             unscaledDeltaTime = step;
             deltaTime = step * _timeScale;
             time += deltaTime;
-            realtimeSinceStartup += step;
         }
-        internal static void Reset() { _timeScale = 1; deltaTime = unscaledDeltaTime = time = realtimeSinceStartup = 0; frameCount = 0; }
+        internal static void Reset() { _timeScale = 1; deltaTime = unscaledDeltaTime = time = 0; frameCount = 0; }
     }
 
     public static class Random
@@ -102,8 +86,6 @@ namespace UnityEngine
         private static System.Random _rng = new System.Random();
         public static int seed { set { _rng = new System.Random(value); } }
         public static int Range(int min, int max) { return max <= min ? min : _rng.Next(min, max); }
-        public static float Range(float min, float max) { return min + (float)_rng.NextDouble() * (max - min); }
-        public static float value { get { return (float)_rng.NextDouble(); } }
     }
 
     public static class Input
@@ -117,7 +99,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { EngineHost.Output("" + message); }
-        public static void LogWarning(object message) { EngineHost.Output("Warning: " + message); }
         public static void LogError(object message) { EngineHost.Errors.Add("" + message); EngineHost.Output("Error: " + message); }
     }
 
@@ -157,19 +138,8 @@ namespace UnityEngine
         }
         private static void Set(string key, string value) { values[key] = value; Save(); }
 
-        public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteKey(string key) { values.Remove(key); Save(); }
-        public static void DeleteAll() { values.Clear(); Save(); }
-        public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out string v) && int.TryParse(v, out int i) ? i : defaultValue; }
         public static void SetInt(string key, int value) { Set(key, value.ToString()); }
-        public static float GetFloat(string key) { return GetFloat(key, 0); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            return values.TryGetValue(key, out string v) && float.TryParse(v, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float f) ? f : defaultValue;
-        }
-        public static void SetFloat(string key, float value) { Set(key, value.ToString("R", System.Globalization.CultureInfo.InvariantCulture)); }
-        public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out string v) ? v : defaultValue; }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
     }
@@ -178,7 +148,6 @@ namespace UnityEngine
     {
         internal string levelName;
         public bool isDone { get; internal set; }
-        public float progress { get { return isDone ? 1 : 0.9f; } }
         public bool allowSceneActivation { get; set; } = true;
     }
 
@@ -196,7 +165,7 @@ namespace UnityEngine
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public enum CameraClearFlags { Skybox, SolidColor, Depth, Nothing }
+    public enum CameraClearFlags { Depth }
 
     public sealed class Camera : Behaviour
     {
@@ -216,7 +185,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public bool loop;
-        public float volume = 1;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
