@@ -177,8 +177,8 @@ public class CarModelWidget : MonoBehaviour {
         _hpCustomHp = transform.FindChild("TopWidget/HpSilderWidget").GetComponent<CustomHp>();
         _hpPropCustomHp = transform.FindChild("TopWidget/HpPropSilderWidget").GetComponent<CustomHp>();
         _hpPropParentSprite = transform.Find("TopWidget/HpPropBgSprite").GetComponent<UISprite>();
-        _hpPropSlider = _hpParentSprite.gameObject.GetComponent<UISlider>();
-        _hpPropLabel = _hpSlider.GetComponentInChildren<UILabel>();
+        _hpPropSlider = _hpPropParentSprite.gameObject.GetComponent<UISlider>();
+        _hpPropLabel = _hpPropSlider.GetComponentInChildren<UILabel>();
         //获取通过条件的图代，图标和数量
         _passGameNeedIconSprite = transform.FindChild("LeftWidget/PassGameNeedIconSprite").GetComponent<UISprite>();
         _passGameNeedDesLabel = transform.FindChild("LeftWidget/PassGameNeedIconSprite/PassGameNeedDesLabel").GetComponent<UILabel>();
@@ -748,7 +748,8 @@ public class CarModelWidget : MonoBehaviour {
                         // Once a Speed level has been seen, the countdown check in Update stays
                         // armed for the rest of the race.
                         _isSpeedMode = true;
-                        _strNum = temppPP.ToString();
+                        if (_strNum == string.Empty)
+                            _strNum = temppPP.ToString();
                   
                     break;
                 default:

@@ -17,12 +17,15 @@ public class DoubleKillCarGet : DoubleKillGo
         this._labelKillNPCNormalNum = transform.FindChild("KillNum").GetComponent<UILabel>();
     }
 
-    public override void AddKillNum(int _Num)
+    public override bool AddKillNum(int _Num)
     {
-        base.AddKillNum(_Num);
+        if (!base.AddKillNum(_Num))
+        {
+            return false;
+        }
 
-        // Removes any iTween still on this object before starting a new shake on the label.
-        _shakeTween = gameObject.GetComponent<iTween>();
+        // Removes any shake still on the label before starting a new one.
+        _shakeTween = _labelKillNPCNormalNum.GetComponent<iTween>();
         if (_shakeTween != null)
         {
             Destroy(_shakeTween);
@@ -33,6 +36,7 @@ public class DoubleKillCarGet : DoubleKillGo
         _num = _num + _Num;
 
         this._labelKillNPCNormalNum.text = _num.ToString();
+        return true;
     }
     
     /// <summary>

@@ -21,14 +21,15 @@ public class DoubleKillGo : MonoBehaviour
         gameObject.SetActive(false);
     }
 
-    public virtual void AddKillNum(int _Num)
+    public virtual bool AddKillNum(int _Num)
     { 
-        // Adds are ignored while either mode controller exists and is not in the Gaming state.
+        // Adds are ignored while either mode controller exists and is not in the Gaming state; false
+        // tells the subclass to leave its count as it is.
         if (GameManager.Instance.CarModeCtrl != null)
         {
             if (GameManager.Instance.CarModeCtrl.GmStatusController.GetCurrentState() != eGameStatus.Gaming)
             {
-                return;
+                return false;
             }
         }
 
@@ -36,7 +37,7 @@ public class DoubleKillGo : MonoBehaviour
         {
             if (GameManager.Instance.GunModeCtrl.GmStatusController.GetCurrentState() != eGameStatus.Gaming)
             {
-                return;
+                return false;
             }
         }
         
@@ -63,6 +64,7 @@ public class DoubleKillGo : MonoBehaviour
         {
             StartCoroutine(_reset = KillGoReset());
         }
+        return true;
     }
     
     public void HideInChangeView()

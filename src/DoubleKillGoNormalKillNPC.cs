@@ -18,9 +18,12 @@ public class DoubleKillGoNormalKillNPC : DoubleKillGo
         this._labelKillNPCNormalNum = transform.FindChild("KillNum").GetComponent<UILabel>();
     }
     
-    public override void AddKillNum(int _Num)
+    public override bool AddKillNum(int _Num)
     {
-        base.AddKillNum(_Num);
+        if (!base.AddKillNum(_Num))
+        {
+            return false;
+        }
 
         iTween.ShakePosition(_labelKillNPCNormalNum.gameObject, iTween.Hash("amount", new Vector3(0.1f, 0.1f, 0), "time", _time, "ignoretimescale", true));
 
@@ -28,6 +31,7 @@ public class DoubleKillGoNormalKillNPC : DoubleKillGo
         _num = _num + _Num;
 
         this._labelKillNPCNormalNum.text = _num.ToString();
+        return true;
     }
     
     /// <summary>

@@ -21,7 +21,7 @@ public class EffectRangeMove : MonoBehaviour
         {
             Destroy(this);
         }
-        _oldPos = transform.localPosition;
+        targetPos = _oldPos = transform.localPosition;
         // Period 2.1 s covers the 1 s outward move plus the 1 s return with a small margin.
         InvokeRepeating("RangePathMove", 0, _timer*2+0.1f);
     }
@@ -36,7 +36,7 @@ public class EffectRangeMove : MonoBehaviour
                 Destroy(iTw);
             }
             int value = UnityEngine.Random.Range(0, 2);
-            // Value 3 leaves the type None, so StartToMove keeps the previous target.
+            // Value 3 leaves the type None, so StartToMove keeps the previous target (at first the start).
             int dir = UnityEngine.Random.Range(0, 4);
             eDirType dirType = eDirType.None;
             if (dir == 0)
@@ -76,7 +76,7 @@ public class EffectRangeMove : MonoBehaviour
     private void BackToOld()
     {
         Vector3 from = transform.localPosition;
-        iTween.ValueTo(gameObject, iTween.Hash("from", from, "to", _oldPos, "time", _timer, "easytype", iTween.EaseType.easeOutCubic, "onupdate", "BackToOldValueChange"));
+        iTween.ValueTo(gameObject, iTween.Hash("from", from, "to", _oldPos, "time", _timer, "easetype", iTween.EaseType.easeOutCubic, "onupdate", "BackToOldValueChange"));
     }
     
     private void StartToMove(eDirType _DirType, bool _Value)
@@ -95,6 +95,6 @@ public class EffectRangeMove : MonoBehaviour
             break;
         }
 
-        iTween.ValueTo(gameObject, iTween.Hash("from", _oldPos, "to", targetPos, "time", _timer, "easytype", iTween.EaseType.easeInCubic, "onupdate", "StartMoveValueChange"));
+        iTween.ValueTo(gameObject, iTween.Hash("from", _oldPos, "to", targetPos, "time", _timer, "easetype", iTween.EaseType.easeInCubic, "onupdate", "StartMoveValueChange"));
     }
 }

@@ -102,12 +102,12 @@ public class GameUIController : MonoBehaviour
 
     #region 枪械弹药UI界面
     /// <summary>
-    /// Only the car UI reference is dropped. Its object is not destroyed here.
+    /// A car UI still shown is destroyed first.
     /// </summary>
     public void ShowGunModelUI()
     {
         if (CarUI != null)
-            CarUI = null;
+            HideCarModelUI();
         GunUI = this.CreatView("UI/Game/GunModel/GunModelWidget").GetComponent<GunModelWidget>();
         GunUI.HideUITweenMethod();
     }
@@ -128,7 +128,7 @@ public class GameUIController : MonoBehaviour
     public void ShowCarModelUI()
     {
         if (GunUI != null)
-            GunUI = null;
+            HideGunModelUI();
         CarUI = this.CreatView("UI/Game/CarModel/CarModelWidget").GetComponent<CarModelWidget>();
         CarUI.Init();
         CarUI.HideUITweenMethod();

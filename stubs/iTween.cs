@@ -1,6 +1,7 @@
 // Stands in for iTween (the tweening add-on): ValueTo (a float or Vector3 run from "from" to "to",
-// sent each frame to the "onupdate" method, then "oncomplete") and ShakePosition. Each tween is an
-// iTween component on the target object that runs in its Update and removes itself when done.
+// eased by "easetype" (linear without one), sent each frame to the "onupdate" method, then
+// "oncomplete") and ShakePosition. Each tween is an iTween component on the target object that
+// runs in its Update and removes itself when done.
 using System;
 using System.Collections;
 using System.Reflection;
@@ -8,7 +9,6 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-    // The code names its easing under a key that is not read ("easytype"), so tweens run linearly.
     public enum EaseType { easeInCubic, easeOutCubic }
 
     bool mShake;
@@ -19,6 +19,7 @@ public class iTween : MonoBehaviour
     string mOnUpdate, mOnComplete;
     GameObject mOnCompleteTarget;
     object mOnCompleteParams;
+    object mEase;
     int mFrames;
 
     // Key/value pairs: Hash("from", 0, "to", 1, ...).
@@ -43,6 +44,7 @@ public class iTween : MonoBehaviour
         tween.mOnComplete = args["oncomplete"] as string;
         tween.mOnCompleteTarget = (args["oncompletetarget"] as GameObject) ?? target;
         tween.mOnCompleteParams = args["oncompleteparams"];
+        tween.mEase = args["easetype"];
     }
 
     // Shakes the local position by up to "amount", fading out over "time", then puts it back.
@@ -81,9 +83,11 @@ public class iTween : MonoBehaviour
         }
         else
         {
+            float e = mEase is EaseType.easeInCubic ? t * t * t
+                : mEase is EaseType.easeOutCubic ? 1f - (1f - t) * (1f - t) * (1f - t) : t;
             object value = mFrom is Vector3 || mTo is Vector3
-                ? (object)Vector3.Lerp(AsVector(mFrom), AsVector(mTo), t)
-                : Mathf.Lerp(Convert.ToSingle(mFrom), Convert.ToSingle(mTo), t);
+                ? (object)Vector3.Lerp(AsVector(mFrom), AsVector(mTo), e)
+                : Mathf.Lerp(Convert.ToSingle(mFrom), Convert.ToSingle(mTo), e);
             // Callbacks go out like a message that needs no receiver: a target without the method is passed over.
             if (!string.IsNullOrEmpty(mOnUpdate)) Send(gameObject, mOnUpdate, value);
         }

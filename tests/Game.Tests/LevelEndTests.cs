@@ -130,6 +130,13 @@ public class LevelEndTests
         Host.Wait(7);
         EngineHost.Output = output;
         Assert.Contains("Ad: PreThreeIndex", log);
+
+        // The last level has no next one to open; its pass is still settled and saved.
+        StartLevel(90);
+        GameManager.Instance.PassGame();
+        Host.Wait(7);
+        TestHost.Restart("BeforeInGameView");
+        Assert.True(HeroEntity.Instance.GetHeroMatchInfoByMatchLevel(90, eMatchLevelType.Normal).IsFirstMatchOK);
     }
 
     [Fact]

@@ -100,7 +100,10 @@ public class LevelTests
         for (int i = 0; i < 10; i++) GunController.Instance.KillNPC(zombie, i % 2 == 0);
         Assert.Equal("5", TestHost.Text("DoubleKillGoNormalKillNPC/KillNum"));
         Assert.Equal(10 * zombie.Scores, GameManager.Instance.PlayerScore);
-        Host.Wait(3.5f);
+        Host.Wait(0.1f);
+        GunController.Instance.KillNPC(zombie, false); // the part is over: the combo does not count it
+        Assert.Equal("5", TestHost.Text("DoubleKillGoNormalKillNPC/KillNum"));
+        Host.Wait(3.4f);
         Assert.NotNull(TestHost.Find("GunModelWidget"));
         Host.Wait(1f);
         Assert.Null(TestHost.Find("GunModelWidget"));
