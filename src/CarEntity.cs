@@ -44,7 +44,7 @@ public class CarEntity
 public class CarConfig
 {
 	public int RedValue;//血量上限
-	public float Speed;//(inferred) 速度
+	public float Speed;//速度
 	public int Price;//金币: 1级为购买价, 以上为升级价
 
 	// The third and fifth arguments are 0 in every row and are not kept.

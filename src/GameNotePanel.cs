@@ -68,7 +68,7 @@ public class GameNotePanel : MonoBehaviour
 
     /// <summary>
     /// Hides the in-game HUD. HideIcon repeats every second while this panel exists, because
-    /// nothing shown here cancels it. It also starts the cooldown for the current level type, using
+    /// nothing in this class cancels it. It also starts the cooldown for the current level type, using
     /// the current time.
     /// </summary>
     public void Awake()

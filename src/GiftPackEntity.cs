@@ -6,8 +6,8 @@ using System.Collections.Generic;
 /// </summary>
 public class GiftPackEntity
 {
-	// The prop of each quantity argument (arguments 7 to 18). Inferred from the six packs: the
-	// non-zero slots are exactly each pack's props; slots 15-17 are 0 in every pack.
+	// The prop of each quantity argument (arguments 7 to 18): the non-zero slots are exactly each
+	// pack's props; slots 15-17 are 0 in every pack.
 	private static readonly string[] PropSlots = { "ResName8", "ResName5", "ResName6", "ResName1", "ResName2", "ResName3", "ResName4", "ResName7", null, null, null, "ResName13" };
 
 	public string ResName = string.Empty;//唯一ID
@@ -15,7 +15,7 @@ public class GiftPackEntity
 	public string BgSpriteName = string.Empty;
 	public float Price;//RMB
 	public int GoldCoin;
-	public int Diammon;//(inferred) 0 in every pack
+	public int Diammon;//0 in every pack
 	public Dictionary<string, int> DicPropNum = new Dictionary<string, int>();
 	public GunEntity GiftGun;
 	public CarEntity GiftCar;

@@ -5,7 +5,7 @@
 public class MatchLevel
 {
 	// GameManager.StatementGameDataMethod adds this flat bonus to every passed level's score before
-	// comparing it with the medal thresholds (GameManager.cs:584-611).
+	// comparing it with the medal thresholds.
 	public const int PassGameScores = 10000;
 
 	public string Name = string.Empty;

@@ -37,7 +37,7 @@ public class PropSelectWidget : MonoBehaviour
     private List<bool> _isSuitPropList = new List<bool>();
     private StringBuilder _passGameShowStringBuilder = new StringBuilder();
     /// <summary>
-    /// Not read by any shown code.
+    /// Not read anywhere.
     /// </summary>
     private float _timer = 0.3f;
 

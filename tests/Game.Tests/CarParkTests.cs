@@ -73,7 +73,7 @@ public class CarParkTests
     [Fact]
     public void AnEndlessButtonOpensPropSelectionForThatMode()
     {
-        // A cooldown started a day and a minute ago is over (slip 8: the days of the span count).
+        // A cooldown started a day and a minute ago is over (the days of the span count).
         TestHost.Fresh("BeforeInGameView");
         GameTimeCoolSingleton.Instance.StartGameTimeCd(eMatchLevelType.GunEndLess, DateTime.Now.AddDays(-1).AddMinutes(-1));
         OpenCarPark(fresh: false);

@@ -37,7 +37,7 @@ public class ShopTests
         HeroEntity.Instance.GoldCoin = 0;
         Assert.True(Host.Click("Page1/Prop1/BuyBtn"));
         Assert.Equal(1, bomb.Count);
-        // The prompt's Recharge shows the open shop's recharge tab (slip 3).
+        // The prompt's Recharge shows the open shop's recharge tab.
         Assert.True(Host.Click("IsInRechargePanel/Bg/YesBtn"));
         Host.Wait(0.1f);
         Assert.Null(TestHost.Find("IsInRechargePanel"));
