@@ -96,8 +96,8 @@ public class CarModelWidget : MonoBehaviour {
     private bool _isSpeedMode = false;
     private float _timerBackToTime = 0;
     private bool _isPlayAudio = false;
-    private int tempp = 0;
-    private float temppPP = 0;
+    private int _timeLeftHundredths = 0;
+    private float _timeLeft = 0;
     private bool _isOpenProp2 = false;//是否开放道具二
     private bool _isOpenProp3 = false;//是否开放道具三
     private bool _isPlay;
@@ -688,7 +688,7 @@ public class CarModelWidget : MonoBehaviour {
         {
             // The warning starts when the truncated time left falls below _backToTime (10 s). It
             // is skipped while the car controller reports IsPauseNoteTime.
-            if (temppPP < _backToTime)
+            if (_timeLeft < _backToTime)
             {
                 if (GameManager.Instance.CarModeCtrl.IsPauseNoteTime == false)
                 {
@@ -706,11 +706,11 @@ public class CarModelWidget : MonoBehaviour {
         //根据不同的关卡类型来判断
         if (_matchLevelType != eMatchLevelType.CarEndLess)
         {
-            eMatchPlayMode _temMode = _carModelCtr.CarCurrentData.PlayMode;
+            eMatchPlayMode _playMode = _carModelCtr.CarCurrentData.PlayMode;
             string _strLabel = string.Empty;
             string _strNum = string.Empty;
             string _strSpriteName = "末日UI-游戏-06条件模式";
-            switch (_temMode)
+            switch (_playMode)
             {
                 case eMatchPlayMode.Collect:
                     _strLabel = "Collect Supplies:";
@@ -735,21 +735,21 @@ public class CarModelWidget : MonoBehaviour {
                      // Remaining time is cut down to hundredths, not rounded. For example, UseTime
                      // 60 and SpeedTimer 12.345 give 4765.5, which becomes 4765 and then 47.65. If
                      // SpeedTimer passes UseTime, the value goes negative.
-                     tempp = (int)((_matchLevel.UseTime - _carModelCtr.SpeedTimer) * 100);
-                     temppPP = tempp * 1.0f / 100;
+                     _timeLeftHundredths = (int)((_matchLevel.UseTime - _carModelCtr.SpeedTimer) * 100);
+                     _timeLeft = _timeLeftHundredths * 1.0f / 100;
                     _strLabel = "Time left:";
 
-                    if (System.Math.Abs(temppPP - _matchLevel.UseTime) < 0.009)
+                    if (System.Math.Abs(_timeLeft - _matchLevel.UseTime) < 0.009)
                     {
                         _strLabel = "Time left:";
-                        _strNum =  temppPP + ".00";
+                        _strNum =  _timeLeft + ".00";
                     }
 
                         // Once a Speed level has been seen, the countdown check in Update stays
                         // armed for the rest of the race.
                         _isSpeedMode = true;
                         if (_strNum == string.Empty)
-                            _strNum = temppPP.ToString();
+                            _strNum = _timeLeft.ToString();
                   
                     break;
                 default:
@@ -840,9 +840,9 @@ public class CarModelWidget : MonoBehaviour {
             _prop1Tween.gameObject.SetActive(true);
         }
         //当前车辆等级是否达到倒数第二级，达到则开放道具二
-        bool _isTrue = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count - 1 ? true : false;
+        bool _isProp2Unlocked = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count - 1 ? true : false;
 
-        if (_isTrue)
+        if (_isProp2Unlocked)
         {
             if (_prop2.Count > 0)
             {
@@ -871,9 +871,9 @@ public class CarModelWidget : MonoBehaviour {
             _prop2NumLabel.enabled = false;
         }
 
-        bool _temp = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count ? true : false;
+        bool _isProp3Unlocked = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count ? true : false;
 
-        if (_temp)
+        if (_isProp3Unlocked)
         {
             if (_prop3.Count > 0)
             {

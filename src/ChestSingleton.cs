@@ -77,7 +77,7 @@ public class ChestSingleton
     /// roll inside the total. Example: rates 10, 20 give bands [0,10) and [10,30); success needs
     /// the first roll below 30.
     /// </summary>
-    private ChestArgs DesignHave(List<ChestEntity> _List, int _Index)
+    private ChestArgs DesignHave(List<ChestEntity> _List, int _RandomNum)
     {
         // The shared band list is reused per call, so it must be emptied before rebuilding or old
         // bands would overlap the new ones.
@@ -90,19 +90,19 @@ public class ChestSingleton
         int Count = _List.Count;
         int Min = 0;
         ChestEntity Ch = null;
-        HelpChest HP = null;
+        HelpChest Help = null;
         for (int i = 0; i < Count; i++)
         {
             Ch = _List[i];
             AllNum = AllNum + Ch.Rate;
-            HP = new HelpChest(Min, Min + Ch.Rate, Ch.PropResName, Ch.Count);
+            Help = new HelpChest(Min, Min + Ch.Rate, Ch.PropResName, Ch.Count);
             Min = Min + Ch.Rate;
-            this._helpList.Add(HP);
+            this._helpList.Add(Help);
         }
         
         // With an empty pool or all-zero rates AllNum is 0, so this is false and Random.Range(0,
         // 0) is never reached.
-        if (_Index < AllNum)
+        if (_RandomNum < AllNum)
         {
             Args.Success = true;
             int RanIndex = UnityEngine.Random.Range(0, AllNum);

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class DoubleKillGoHitHeadKillNPC : DoubleKillGo
 {
-    private UILabel _labelKillNPCNormalNum = null;
+    private UILabel _labelKillNum = null;
     private int _num = 0;
     private iTween _shakeTween = null;
     private float _time = 0.1f;
@@ -15,7 +15,7 @@ public class DoubleKillGoHitHeadKillNPC : DoubleKillGo
     void Start()
     {
         base.Start();
-        this._labelKillNPCNormalNum = transform.FindChild("KillNum").GetComponent<UILabel>();
+        this._labelKillNum = transform.FindChild("KillNum").GetComponent<UILabel>();
     }
 
     public override bool AddKillNum(int _Num)
@@ -26,17 +26,17 @@ public class DoubleKillGoHitHeadKillNPC : DoubleKillGo
         }
 
         // Removes any shake still on the label before starting a new one.
-        _shakeTween = _labelKillNPCNormalNum.GetComponent<iTween>();
+        _shakeTween = _labelKillNum.GetComponent<iTween>();
         if (_shakeTween != null)
         {
             Destroy(_shakeTween);
         }
-        iTween.ShakePosition(_labelKillNPCNormalNum.gameObject, iTween.Hash("amount", new Vector3(0.1f, 0.1f, 0), "time", _time, "ignoretimescale", true));
+        iTween.ShakePosition(_labelKillNum.gameObject, iTween.Hash("amount", new Vector3(0.1f, 0.1f, 0), "time", _time, "ignoretimescale", true));
 
         // The total keeps growing across shows until ResetNum runs after the reset delay.
         _num = _num + _Num;
 
-        this._labelKillNPCNormalNum.text = _num.ToString();
+        this._labelKillNum.text = _num.ToString();
         return true;
     }
     

@@ -11,7 +11,7 @@ public class EffectRangeMove : MonoBehaviour
     private float _distance;
     private float _lenth = 0.5f;
     private float _timer = 1f;
-    private float _tempDistance = 0.05f;
+    private float _arriveDistance = 0.05f;
     
     void Start()
     {
@@ -61,7 +61,7 @@ public class EffectRangeMove : MonoBehaviour
         _distance = Vector3.Distance(_Pos, targetPos);
         // Switches to the return tween once within 0.05 units of the target instead of waiting for
         // exact arrival.
-        if (_distance < _tempDistance)
+        if (_distance < _arriveDistance)
         {
             Destroy(gameObject.GetComponent<iTween>());
             BackToOld();

@@ -392,9 +392,9 @@ public class GameManager
 				}
 				else
 				{
-					int _PathHp = attack - _currentPropHp;
+					int _OverflowHp = attack - _currentPropHp;
 					_currentPropHp = 0;
-					_currentHp = Mathf.Max(0, _currentHp - _PathHp);
+					_currentHp = Mathf.Max(0, _currentHp - _OverflowHp);
 				}
 			}
 			else

@@ -629,9 +629,9 @@ public class GameSingleton {
 		string levelTargetName = string.Empty;
 		string eventDescription = string.Empty;
 
-		// lastMatchPlayMode1 and lastDifficultyLeve1 are passed to MatchLevel next to the current
+		// lateMatchPlayMode and lateDifficultyLevel are passed to MatchLevel next to the current
 		// mode and difficulty. Each level sets all four.
-		eMatchPlayMode lastMatchPlayMode1; eDifficultyLevel lastDifficultyLeve1; eMatchPlayMode matchPlayMode; eDifficultyLevel difficultyLevel; eMatchLevelPlayType matchLevelPlayType;
+		eMatchPlayMode lateMatchPlayMode; eDifficultyLevel lateDifficultyLevel; eMatchPlayMode matchPlayMode; eDifficultyLevel difficultyLevel; eMatchLevelPlayType matchLevelPlayType;
 		int starLevel = 1; int battleNum = 0; float matchSeconds = 0.0f; int pointsNumber = 0; int collectNumber = 0; int zombieNumber = 0;int taskCount= 0;float collectDis = 0.0f; int coin = 0; int gold = 0; int exp = 0;
 
 		/*---------------关卡1----------------------------------------*/
@@ -643,12 +643,12 @@ public class GameSingleton {
 		eventDescription = "Someone in Zone H-1 is calling for help. It's time to prove yourself. Go to check in Zone H-1!";
 		levelDescription = "The good old days have gone, and H-1 has lost its beautiful past. Instead, this place is filled with dead walkers, and I don't know how longer I can hold on.  Today is my first day as a mercenary, and all I want is to come home alive...";
 
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.None; lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.BeforeEasy;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.None; lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.BeforeEasy;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 10;taskCount= 0;collectDis = 0; coin = 500; gold = 1000;exp = 1500;
 		// The literal 0 after starLevel is passed to every MatchLevel in the same position, in all
 		// three level tables.
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 
 		/*---------------关卡2----------------------------------------*/
@@ -662,10 +662,10 @@ public class GameSingleton {
 		
 		// The mode cycles level by level among Kill, Rescue and Live. Only the counters that the
 		// block sets to non-zero differ between modes.
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3; battleNum = 0;matchSeconds = 0;pointsNumber = 15;collectNumber = 0;zombieNumber = 0;taskCount= 2;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,matchSeconds,pointsNumber , collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		
 		/*---------------关卡3----------------------------------------*/
@@ -677,10 +677,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 7;zombieNumber = 0;taskCount= 0;collectDis = 50;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 
 		/*---------------关卡4----------------------------------------*/
@@ -692,10 +692,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 30;collectNumber = 0;zombieNumber = 18;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 
 		/*---------------关卡5----------------------------------------*/
@@ -707,10 +707,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 11;zombieNumber = 0;taskCount= 0;collectDis = 60;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName,imageName,sceneName,levelTargetName, eventDescription, levelDescription,matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName,imageName,sceneName,levelTargetName, eventDescription, levelDescription,matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡6----------------------------------------*/
 		id = 6;
@@ -721,10 +721,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 16;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡7----------------------------------------*/
 		id = 7;
@@ -735,10 +735,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 35;pointsNumber = 0;collectNumber = 0;zombieNumber = 20;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡8----------------------------------------*/
 		id = 8;
@@ -749,10 +749,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 40;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp=3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡9----------------------------------------*/
 		id = 9;
@@ -763,10 +763,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 16;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp=3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡10----------------------------------------*/
 		id = 10;
@@ -777,10 +777,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 50;collectNumber = 0;zombieNumber =39;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		
 		/*---------------关卡11----------------------------------------*/
@@ -792,10 +792,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Speed; lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Speed; lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 35;pointsNumber = 0;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		
 		/*---------------关卡12----------------------------------------*/
@@ -807,10 +807,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 7;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 34;zombieNumber = 0;taskCount= 0;collectDis = 80;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡13----------------------------------------*/
 		id = 13;
@@ -821,10 +821,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 30;pointsNumber = 0;collectNumber = 0;zombieNumber = 24;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡14----------------------------------------*/
 		id = 14;
@@ -835,10 +835,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 30;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡15----------------------------------------*/
 		id = 15;
@@ -849,10 +849,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 22;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡16----------------------------------------*/
 		id = 16;
@@ -863,10 +863,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 28;pointsNumber = 0;collectNumber = 0;zombieNumber = 16;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡17----------------------------------------*/
 		id = 17;
@@ -877,10 +877,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;  lastMatchPlayMode1 = eMatchPlayMode.Hit; lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;  lateMatchPlayMode = eMatchPlayMode.Hit; lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 35;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡18----------------------------------------*/
 		id = 18;
@@ -891,10 +891,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 24;zombieNumber = 0;taskCount= 3;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡19----------------------------------------*/
 		id = 19;
@@ -905,10 +905,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 30;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡20----------------------------------------*/
 		id = 20;
@@ -919,10 +919,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5; battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 30;zombieNumber = 0;taskCount= 3;collectDis = 0; coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName , imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName , imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡21----------------------------------------*/
 		id = 21;
@@ -933,10 +933,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 27;pointsNumber = 0;collectNumber = 0;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName , imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName , imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡22----------------------------------------*/
 		id = 22;
@@ -947,10 +947,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4; battleNum = 0;matchSeconds = 0;pointsNumber = 30;collectNumber = 0;zombieNumber = 15;taskCount= 0;collectDis = 0; coin = 100; gold = 2000; exp = 3000; 
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡23----------------------------------------*/
 		id = 23;
@@ -961,10 +961,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 27;pointsNumber = 0;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡24----------------------------------------*/
 		id = 24;
@@ -975,10 +975,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 30;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡25----------------------------------------*/
 		id = 25;
@@ -989,10 +989,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount=0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡26----------------------------------------*/
 		id = 26;
@@ -1003,10 +1003,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 100;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡27----------------------------------------*/
 		id = 27;
@@ -1017,10 +1017,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4 ;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 25;zombieNumber = 0;taskCount = 0;collectDis = 70; coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡28----------------------------------------*/
 		id = 28;
@@ -1031,10 +1031,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 38;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount=0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		
 		/*---------------关卡29----------------------------------------*/
@@ -1046,10 +1046,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Hit; lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Hit; lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0; matchSeconds = 0;pointsNumber = 40;collectNumber = 0;zombieNumber = 0;taskCount= 3; collectDis = 0; coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡30----------------------------------------*/
 		id = 30;
@@ -1060,10 +1060,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 25;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡31----------------------------------------*/
 		id = 31;
@@ -1074,10 +1074,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0; matchSeconds = 38;pointsNumber = 0; collectNumber = 0;zombieNumber = 30; taskCount= 0; collectDis = 0; coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡32----------------------------------------*/
 		id = 32;
@@ -1088,10 +1088,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 100;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp= 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡33----------------------------------------*/
 		id = 33;
@@ -1102,10 +1102,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 25;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡34----------------------------------------*/
 		id = 34;
@@ -1116,10 +1116,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Speed; lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Speed; lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 30;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount=0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡35----------------------------------------*/
 		id = 35;
@@ -1130,10 +1130,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡36----------------------------------------*/
 		id = 36;
@@ -1144,10 +1144,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 25;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡37----------------------------------------*/
 		id = 37;
@@ -1158,10 +1158,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 30;pointsNumber = 0;collectNumber = 0;zombieNumber = 40;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡38----------------------------------------*/
 		id = 38;
@@ -1172,10 +1172,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit ;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit ;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡39----------------------------------------*/
 		id = 39;
@@ -1186,10 +1186,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 25;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡40----------------------------------------*/
 		id = 40;
@@ -1200,10 +1200,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 30;pointsNumber = 0;collectNumber = 0;zombieNumber = 41;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡41----------------------------------------*/
 		id = 41;
@@ -1214,10 +1214,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡42----------------------------------------*/
 		id = 42;
@@ -1228,10 +1228,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;  lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;  lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5; battleNum = 0; matchSeconds = 0; pointsNumber = 0; collectNumber = 28; zombieNumber = 0; taskCount = 0; collectDis = 70; coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis ,coin, gold, exp));
 		/*---------------关卡43----------------------------------------*/
 		id = 43;
@@ -1242,10 +1242,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 30;pointsNumber = 0;collectNumber = 0;zombieNumber = 40;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡44----------------------------------------*/
 		id = 44;
@@ -1256,10 +1256,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡45----------------------------------------*/
 		id = 45;
@@ -1270,10 +1270,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 28;zombieNumber = 0;taskCount= 0;collectDis = 70;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡46----------------------------------------*/
 		id = 46;
@@ -1284,10 +1284,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 40;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡47----------------------------------------*/
 		id = 47;
@@ -1298,10 +1298,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡48----------------------------------------*/
 		id = 48;
@@ -1312,10 +1312,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡49----------------------------------------*/
 		id = 49;
@@ -1326,10 +1326,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 40;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡50----------------------------------------*/
 		id = 50;
@@ -1340,10 +1340,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡51----------------------------------------*/
 		id = 51;
@@ -1354,10 +1354,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡52----------------------------------------*/
 		id = 52;
@@ -1368,10 +1368,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3; battleNum = 0; matchSeconds = 40; pointsNumber = 0; collectNumber = 0; zombieNumber = 1; taskCount= 0; collectDis = 0; coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡53----------------------------------------*/
 		id = 53;
@@ -1382,10 +1382,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName,  eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName,  eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡54----------------------------------------*/
 		id = 54;
@@ -1396,10 +1396,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡55----------------------------------------*/
 		id = 55;
@@ -1410,10 +1410,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡56----------------------------------------*/
 		id = 56;
@@ -1424,10 +1424,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName , imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName , imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡57----------------------------------------*/
 		id = 57;
@@ -1438,10 +1438,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0; taskCount= 0; collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡58----------------------------------------*/
 		id = 58;
@@ -1452,10 +1452,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡59----------------------------------------*/
 		id = 59;
@@ -1466,10 +1466,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,matchSeconds , pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡60----------------------------------------*/
 		id = 60;
@@ -1480,10 +1480,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡61----------------------------------------*/
 		id = 61;
@@ -1494,10 +1494,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡62----------------------------------------*/
 		id = 62;
@@ -1508,10 +1508,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡63----------------------------------------*/
 		id = 63;
@@ -1522,10 +1522,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡64----------------------------------------*/
 		id = 64;
@@ -1536,10 +1536,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡65----------------------------------------*/
 		id = 65;
@@ -1550,10 +1550,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡66----------------------------------------*/
 		id = 66;
@@ -1564,10 +1564,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis =75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡67----------------------------------------*/
 		id = 67;
@@ -1578,10 +1578,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed; lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed; lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡68----------------------------------------*/
 		id = 68;
@@ -1592,10 +1592,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡69----------------------------------------*/
 		id = 69;
@@ -1606,10 +1606,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡70----------------------------------------*/
 		id = 70;
@@ -1620,10 +1620,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡71----------------------------------------*/
 		id = 71;
@@ -1634,10 +1634,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡72----------------------------------------*/
 		id = 72;
@@ -1648,10 +1648,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡73----------------------------------------*/
 		id = 73;
@@ -1662,10 +1662,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡74----------------------------------------*/
 		id = 74;
@@ -1676,10 +1676,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡75----------------------------------------*/
 		id = 75;
@@ -1690,10 +1690,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡76----------------------------------------*/
 		id = 76;
@@ -1704,10 +1704,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡77----------------------------------------*/
 		id = 77;
@@ -1718,10 +1718,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡78----------------------------------------*/
 		id = 78;
@@ -1732,10 +1732,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡79----------------------------------------*/
 		id = 79;
@@ -1746,10 +1746,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡80----------------------------------------*/
 		id = 80;
@@ -1760,10 +1760,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡81----------------------------------------*/
 		id = 81;
@@ -1774,10 +1774,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Collect;lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Collect;lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		
 		/*---------------关卡82----------------------------------------*/
@@ -1789,10 +1789,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡83----------------------------------------*/
 		id = 83;
@@ -1803,10 +1803,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡84----------------------------------------*/
 		id = 84;
@@ -1817,10 +1817,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName,eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName,eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡85----------------------------------------*/
 		id = 85;
@@ -1831,10 +1831,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡86----------------------------------------*/
 		id = 86;
@@ -1845,10 +1845,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum,  matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis, coin, gold, exp));
 		/*---------------关卡87----------------------------------------*/
 		id = 87;
@@ -1859,10 +1859,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5; battleNum = 0; matchSeconds = 0; pointsNumber = 0; collectNumber = 20; zombieNumber = 0; taskCount= 0; collectDis = 75; coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName,eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName,eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡88----------------------------------------*/
 		id = 88;
@@ -1873,10 +1873,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Speed;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Speed;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 3;battleNum = 0;matchSeconds = 40;pointsNumber = 0;collectNumber = 0;zombieNumber = 30;taskCount= 0;collectDis = 0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡89----------------------------------------*/
 		id = 89;
@@ -1887,10 +1887,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lastMatchPlayMode1 = eMatchPlayMode.Hit;lastDifficultyLeve1 =  eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Rescue; difficultyLevel = eDifficultyLevel.BeforeBest;lateMatchPlayMode = eMatchPlayMode.Hit;lateDifficultyLevel =  eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 4;battleNum = 0;matchSeconds = 0;pointsNumber = 80;collectNumber = 0;zombieNumber = 0;taskCount= 3;collectDis =0;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 		/*---------------关卡90----------------------------------------*/
 		id = 90;
@@ -1901,10 +1901,10 @@ public class GameSingleton {
 		eventDescription = "The origin of the signal has been found, please rescue them ASAP and then come back safely!";
 		levelDescription = "H-1 is a low risk area, but there are so many infantry zombies crawling around. We need to save people ASAP. Retreat! Retreat!";
 		
-		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lastMatchPlayMode1 = eMatchPlayMode.Collect; lastDifficultyLeve1 = eDifficultyLevel.None;
+		matchPlayMode = eMatchPlayMode.Live; difficultyLevel = eDifficultyLevel.BeforeBest; lateMatchPlayMode = eMatchPlayMode.Collect; lateDifficultyLevel = eDifficultyLevel.None;
 		matchLevelPlayType=eMatchLevelPlayType.EarlyGun;
 		starLevel = 5;battleNum = 0;matchSeconds = 0;pointsNumber = 0;collectNumber = 20;zombieNumber = 0;taskCount= 0;collectDis = 75;coin = 100; gold = 2000; exp = 3000;
-		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1, matchLevelPlayType,
+		this.dicNormalMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription,levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel, matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 
 		//   无尽飞车 MatchPlayMode首次进入的模式 
@@ -1916,10 +1916,10 @@ public class GameSingleton {
 		eventDescription = "测试剧情描述";
 		levelDescription = "As far as possible into the road barricades or zombies, the more impact the more lucrative rewards (the task to unlock more endless task map more abundant)";
 		
-		matchPlayMode = eMatchPlayMode.Hit; difficultyLevel =  eDifficultyLevel.None; lastMatchPlayMode1 = eMatchPlayMode.Hit; lastDifficultyLeve1 = eDifficultyLevel.Easy;
+		matchPlayMode = eMatchPlayMode.Hit; difficultyLevel =  eDifficultyLevel.None; lateMatchPlayMode = eMatchPlayMode.Hit; lateDifficultyLevel = eDifficultyLevel.Easy;
 		matchLevelPlayType=eMatchLevelPlayType.OnlyCar; 
 		starLevel = -1;battleNum = 0;matchSeconds = 0.0f;pointsNumber = 0;collectNumber = 0;zombieNumber = 0;taskCount= 0;collectDis = 0.0f;coin = -1; gold = -1; exp = -1; 
-		this.dicCarEndLessMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicCarEndLessMatchChapter.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                 starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 
 
@@ -1932,10 +1932,10 @@ public class GameSingleton {
 		eventDescription = "测试剧情描述";
 		levelDescription = "As far as possible the elimination of zombies and scenes in the bonus items, the more the more rewarding the more rewarding (the more the task to unlock, the more abundant the endless task map)";
 		
-		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.Best; lastMatchPlayMode1 = eMatchPlayMode.Hit; lastDifficultyLeve1 = eDifficultyLevel.Easy;
+		matchPlayMode = eMatchPlayMode.Kill; difficultyLevel = eDifficultyLevel.Best; lateMatchPlayMode = eMatchPlayMode.Hit; lateDifficultyLevel = eDifficultyLevel.Easy;
 		matchLevelPlayType=eMatchLevelPlayType.OnlyGun;
 		starLevel = -1; battleNum = 0; matchSeconds = 0.0f; pointsNumber = 0; collectNumber = 0; zombieNumber = 0; taskCount= 0; collectDis = 0.0f; coin = -1;gold = -1; exp = -1;
-		this.dicGunEndLessMatchChaper.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lastMatchPlayMode1, lastDifficultyLeve1,matchLevelPlayType,
+		this.dicGunEndLessMatchChaper.Add(id,new MatchLevel(levelName, imageName, sceneName, levelTargetName, eventDescription, levelDescription, matchPlayMode, difficultyLevel, lateMatchPlayMode, lateDifficultyLevel,matchLevelPlayType,
 		                                                    starLevel, 0, battleNum, matchSeconds, pointsNumber, collectNumber, zombieNumber, taskCount, collectDis,coin, gold, exp));
 
 		//添加礼包

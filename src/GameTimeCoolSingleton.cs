@@ -17,7 +17,7 @@ public class GameTimeCoolSingleton
 
     private void Init()
     {
-        GetDateTime();
+        LoadDateTime();
     }
 
     public DateTime GetDateTime(eMatchLevelType _Type)
@@ -52,7 +52,7 @@ public class GameTimeCoolSingleton
         SaveDateTime();
     }
 
-    private void GetDateTime()
+    private void LoadDateTime()
     {
         string _car = PlayerPrefs.GetString("Key_GameTimeCd_CarEndLessDateTime", string.Empty);
         string _gun = PlayerPrefs.GetString("Key_GameTimeCd_GunEndLessDateTime", string.Empty);

@@ -134,23 +134,23 @@ public class GunModelWidget : MonoBehaviour
 
         // Only the items the hero owns get a visible button. UpdatePropNumOnUI reads both _prop1
         // and _prop2, so both must be found here.
-        foreach (PropEntity var in HeroEntity.Instance.MyPropList)
+        foreach (PropEntity prop in HeroEntity.Instance.MyPropList)
         {
-            if (var.ePropName == ePropName.eTimerBoom)
+            if (prop.ePropName == ePropName.eTimerBoom)
             {
                 _prop1Btn.gameObject.SetActive(true);
 
-                _prop1 = var;
+                _prop1 = prop;
 
                 // The overlay's collider stays off while the item is not cooling.
                 ShowAndHideCollider(false, _prop1IconCDCoolSprite);
             }
 
-            if (var.ePropName == ePropName.eAbilityIntensive)
+            if (prop.ePropName == ePropName.eAbilityIntensive)
             {
                 _prop2Btn.gameObject.SetActive(true);
 
-                _prop2 = var;
+                _prop2 = prop;
 
                 ShowAndHideCollider(false, _prop2IconCDCoolSprite);
             }

@@ -119,12 +119,12 @@ public class MapSelectWidget : MonoBehaviour {
 		// Picks the entry with the smallest key: the first pair seeds index, later smaller keys
 		// replace it. With {3:5, 2:8} it shows 8.
 		int index = 0;
-		int arrowFlag = 0;
+		int pairCount = 0;
 		int needGoldStarNum = 0;
 		
 		foreach(KeyValuePair<int,int> pair in specialLevelNeedGoldStarNumDic) {
 			
-			if(arrowFlag == 0) {
+			if(pairCount == 0) {
 				index = pair.Key;
 				needGoldStarNum = pair.Value;
 			}
@@ -134,7 +134,7 @@ public class MapSelectWidget : MonoBehaviour {
 				needGoldStarNum = pair.Value;
 			}
 			
-			arrowFlag++;
+			pairCount++;
 		}
 		
 		_goldStarClickShowLabelOne.text = "The next Forbidden Zone requires:";
@@ -159,12 +159,12 @@ public class MapSelectWidget : MonoBehaviour {
 	
 		if(_Press == true) {
 			int index = 0;
-			int arrowFlag = 0;
+			int pairCount = 0;
 			int needGoldStarNum = 0;
 			
 			foreach(KeyValuePair<int,int> pair in specialLevelNeedGoldStarNumDic) {
 				
-				if(arrowFlag == 0) {
+				if(pairCount == 0) {
 					index = pair.Key;
 					needGoldStarNum = pair.Value;
 				}
@@ -174,7 +174,7 @@ public class MapSelectWidget : MonoBehaviour {
 					needGoldStarNum = pair.Value;
 				}
 				
-				arrowFlag++;
+				pairCount++;
 			}
 			
 			_goldStarClickShowLabelOne.text = "The next Forbidden Zone requires:";
