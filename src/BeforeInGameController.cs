@@ -107,7 +107,7 @@ public class BeforeInGameController : MonoBehaviour
         GameObject _gameObject = Resources.Load(BPanelPath) as GameObject;
         UIPanel _bPanel = NGUITools.AddChild(_uiRootGo, _gameObject).GetComponent<UIPanel>();
         _bPanel.transform.localPosition = Vector3.zero;
-        _bPanel.transform.localScale = new Vector3(1f, 1f, 1f);
+        _bPanel.transform.localScale = Vector3.one;
         _bPanel.transform.localRotation = Quaternion.identity;
         _bPanel.depth++;
         SetRechargeLimit(_bPanel.gameObject, LimitReson);

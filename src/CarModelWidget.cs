@@ -232,7 +232,7 @@ public class CarModelWidget : MonoBehaviour {
 
        
         _labelScoreNum = transform.FindChild("TopWidget/LabelScoreNum").GetComponent<UILabel>();
-        _scorePoint = transform.FindChild("ScoreFollowPoint").transform;
+        _scorePoint = transform.FindChild("ScoreFollowPoint");
 
         _prop1Tween =  transform.FindChild("BottomWidget/Prop1Itween").GetComponent<TweenAlpha>();
         _prop2Iween = transform.FindChild("BottomWidget/Prop2Itween").GetComponent<TweenAlpha>();
@@ -670,7 +670,7 @@ public class CarModelWidget : MonoBehaviour {
         {
             _UISprite.width = curWidth + _Value;
             _UISprite.height = curHeight + _Value;
-            _UISprite.alpha = 0.5f;
+            _UISprite.alpha = _alphaScale;
         }
         else
         {
@@ -840,7 +840,7 @@ public class CarModelWidget : MonoBehaviour {
             _prop1Tween.gameObject.SetActive(true);
         }
         //当前车辆等级是否达到倒数第二级，达到则开放道具二
-        bool _isProp2Unlocked = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count - 1 ? true : false;
+        bool _isProp2Unlocked = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count - 1;
 
         if (_isProp2Unlocked)
         {
@@ -871,7 +871,7 @@ public class CarModelWidget : MonoBehaviour {
             _prop2NumLabel.enabled = false;
         }
 
-        bool _isProp3Unlocked = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count ? true : false;
+        bool _isProp3Unlocked = HeroEntity.Instance.CurrentCar.Level >= HeroEntity.Instance.CurrentCar.DicCarConfig.Count;
 
         if (_isProp3Unlocked)
         {

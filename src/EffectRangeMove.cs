@@ -51,7 +51,7 @@ public class EffectRangeMove : MonoBehaviour
             {
                 dirType = eDirType.eZ;
             }
-            StartToMove(dirType, value == 1 ? true : false);
+            StartToMove(dirType, value == 1);
         }
     }
     

@@ -583,7 +583,7 @@ public class GameManager
 			// Flat bonus: 10000 for a pass and 3000 for a fail, added before scaling. For example,
 			// with 5000 points and scale 1.2, the result is 15000 × 1.2 = 18000, and the prop
 			// share is 3000.
-			int _WinScores = 10000;
+			int _WinScores = MatchLevel.PassGameScores;
 			int _LoseScores = 3000;
 
 			if(_IsPassGame)

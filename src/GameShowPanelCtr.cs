@@ -55,6 +55,6 @@ public class GameShowPanelCtr : MonoBehaviour
     
     private void GetDate()
     {
-        _isShow = PlayerPrefs.GetInt("GameShowCtr_IsShow", 0) == 1 ? true : false;
+        _isShow = PlayerPrefs.GetInt("GameShowCtr_IsShow", 0) == 1;
     }
 }

@@ -87,7 +87,7 @@ public class GameUIController : MonoBehaviour
             GameSingleton.Instance.dicUiPrefeb.Add(_ui.name, _ui);
         }
 
-        UIWidget _widget = NGUITools.AddChild(_uiRootGo, _ui.gameObject).GetComponent<UIWidget>();
+        UIWidget _widget = NGUITools.AddChild(_uiRootGo, _ui).GetComponent<UIWidget>();
         _widget.SetAnchor(_uiRootGo, 0, 0, 0, 0);
 
         return _widget.gameObject;
@@ -184,7 +184,7 @@ public class GameUIController : MonoBehaviour
         GameObject _gameObject = Resources.Load(_BPanelPath) as GameObject;
         UIPanel _bPanel = NGUITools.AddChild(_uiRootGo, _gameObject).GetComponent<UIPanel>();
         _bPanel.transform.localPosition = Vector3.zero;
-        _bPanel.transform.localScale = new Vector3(1f, 1f, 1f);
+        _bPanel.transform.localScale = Vector3.one;
         _bPanel.transform.localRotation = Quaternion.identity;
         _bPanel.depth++;
         return _bPanel.gameObject;

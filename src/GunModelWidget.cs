@@ -606,7 +606,7 @@ public class GunModelWidget : MonoBehaviour
         #region 计分
 
         _labelScoreNum = transform.FindChild("TopWidget/LabelScoreNum").GetComponent<UILabel>();
-        _scorePoint = transform.FindChild("ScoreFollowPoint").transform;
+        _scorePoint = transform.FindChild("ScoreFollowPoint");
         _topWidget = transform.FindChild("TopWidget").GetComponent<UIWidget>();
         _bottomWidget = transform.FindChild("BottomWidget").GetComponent<UIWidget>();
         _leftWidget = transform.FindChild("LeftWidget").GetComponent<UIWidget>();

@@ -282,9 +282,7 @@ public class MapSelectWidget : MonoBehaviour {
 		// Assumes the first normal level is stored under key 1.
 		_matchLevel = GameSingleton.Instance.dicNormalMatchChapter[1];
 		
-		string[] arr = new string[4]{_matchLevel.Plot1Des,"checkpoint:",_matchLevel.Name,_matchLevel.Plot2Desc};
-
-		return arr;
+		return new string[4]{_matchLevel.Plot1Des,"checkpoint:",_matchLevel.Name,_matchLevel.Plot2Desc};
 	}
 
 	//添加关卡点到字典（普通）

@@ -52,9 +52,7 @@ public class MatchLevelIndex : MonoBehaviour {
 		
 		_matchLevel = GameSingleton.Instance.dicNormalMatchChapter[Index];
 		
-		string s = _matchLevel.Name;
-		
-		_mapNameLabel.text = s;
+		_mapNameLabel.text = _matchLevel.Name;
 		
 	}
 	

@@ -85,11 +85,9 @@ public class PropSelectWidget : MonoBehaviour
         _lateMode = matchLevel.LatePlayMode;
 
         _passGameShowStringBuilder.Append("Current Location ");
-        string str = string.Empty;
         // Throws KeyNotFoundException if the selected level has no chapter entry, which stops the
         // rest of Init.
-        str = GameSingleton.Instance.dicNormalMatchChapter[GameManager.Instance.SelectedMatchLevel].Name;
-        _passGameShowStringBuilder.Append(str);
+        _passGameShowStringBuilder.Append(GameSingleton.Instance.dicNormalMatchChapter[GameManager.Instance.SelectedMatchLevel].Name);
         _passGameShowStringBuilder.Append("\n");
 
         // Each quest mode picks one suited prop and appends its goal text; a mode not listed

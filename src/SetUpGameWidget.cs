@@ -100,8 +100,7 @@ public class SetUpGameWidget : MonoBehaviour
         _musicCtrBtn.onClick.Add(new EventDelegate(this, "MusicCtrClick"));
         _effectCtrBtn.onClick.Add(new EventDelegate(this, "EffectCtrClick"));
 
-        bool isBtnController = SetUpGameSingleton.Instance.IsBtnController;
-        if (isBtnController)
+        if (SetUpGameSingleton.Instance.IsBtnController)
         {
             // Reuses the click handler to paint the buttons, which also writes the same value back
             // and plays the click sound.
@@ -112,8 +111,7 @@ public class SetUpGameWidget : MonoBehaviour
             GravityCtrCar(gameObject);
         }
 
-        bool isNearView = SetUpGameSingleton.Instance.IsNearView;
-        if (isNearView)
+        if (SetUpGameSingleton.Instance.IsNearView)
         {
             NearBtnOnClick(gameObject);
         }

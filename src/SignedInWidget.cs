@@ -95,8 +95,7 @@ public class SignedInWidget : MonoBehaviour {
         // The queue must hold at least seven entries or the item updates below throw.
         for (int i = 0; i < _Array.Length; i++)
         {
-            SignedEntity _SignedEntityTemp = (SignedEntity)_Array[i];
-            _signedEntityList.Add(_SignedEntityTemp);
+            _signedEntityList.Add((SignedEntity)_Array[i]);
         }
         //当前签到物品信息
         _signedInItem1.UpdateInfoMessage(_signedEntityList[0], 0);

@@ -81,8 +81,8 @@ public class SureBuyPanel : MonoBehaviour {
 		// Built by method name, so CloseOnClick must keep this name.
 		_closeDel = new EventDelegate(this , "CloseOnClick");
 
-		UIEventListener.Get(_yesBtn.gameObject).onClick = YesOnClick;
-		UIEventListener.Get(_noBtn.gameObject).onClick = NoOnClick;
+		UIEventListener.Get(_yesBtn).onClick = YesOnClick;
+		UIEventListener.Get(_noBtn).onClick = NoOnClick;
 		
 		_closeBtn.onClick.Add(_closeDel);
 
