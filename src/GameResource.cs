@@ -56,7 +56,7 @@ public class GameResource : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Raises the application focus event.
+	/// Flipped by each OnApplicationFocus call.
 	/// </summary>
 	private bool _isFocus;
 	/// <summary>
@@ -141,7 +141,7 @@ public class GameResource : MonoBehaviour
 	{
 		if(!_PropEntity.ResName.Equals("ResName2"))
 		{
-			// This resource name lasts half its ContinueTime.
+			// Every resource name but ResName2 lasts its whole ContinueTime; ResName2 lasts half.
 			yield return new WaitForSeconds(_PropEntity.ContinueTime);
 		}
 		else
