@@ -104,17 +104,17 @@ public class SureBuyPanel : MonoBehaviour {
 		case eSureBuyEntityType.eRMBToDiammon:
 			// Value is read as two ints passed straight to the pay method; a null or shorter array
 			// throws.
-			int[] _ExchangeNums = WantToBuyEntity.SureBuyEntityValue as int [];
-			PaySingleton.Instance.UseRMBToDiammon(_ExchangeNums[0] , _ExchangeNums[1]);
+			int[] _RMBToDiammonNum = WantToBuyEntity.SureBuyEntityValue as int [];
+			PaySingleton.Instance.UseRMBToDiammon(_RMBToDiammonNum[0] , _RMBToDiammonNum[1]);
 			break;
 		case eSureBuyEntityType.eDiammonToGold:
-			_ExchangeNums = WantToBuyEntity.SureBuyEntityValue as int [];
-			_LostCause = PaySingleton.Instance.UseDiammonAddGold(_ExchangeNums[0] , _ExchangeNums[1]);
+			_RMBToDiammonNum = WantToBuyEntity.SureBuyEntityValue as int [];
+			_LostCause = PaySingleton.Instance.UseDiammonAddGold(_RMBToDiammonNum[0] , _RMBToDiammonNum[1]);
 			CallBack(_LostCause);
 			break;
 		case eSureBuyEntityType.eDiammonToCopper:
-			_ExchangeNums = WantToBuyEntity.SureBuyEntityValue as int [];
-			_LostCause = PaySingleton.Instance.UseDiammonAddCopper(_ExchangeNums[0] , _ExchangeNums[1]);
+			_RMBToDiammonNum = WantToBuyEntity.SureBuyEntityValue as int [];
+			_LostCause = PaySingleton.Instance.UseDiammonAddCopper(_RMBToDiammonNum[0] , _RMBToDiammonNum[1]);
 			CallBack(_LostCause);
 			break;
 		case eSureBuyEntityType.eGift :
